@@ -1,0 +1,12 @@
+namespace DalraRio.Market.Entities.MercadoPago
+{
+    /// <summary>
+    /// Same shape as Monday, with open and close kept as text.
+    /// </summary>
+    public class Saturday
+    {
+       public string open { get; set; }
+
+        public string close { get; set; }
+    }
+}
