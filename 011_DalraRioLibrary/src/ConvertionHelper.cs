@@ -30,7 +30,9 @@ namespace DalraRio.Library
             ParaElControladorFiscal,
             SoloLetrasNumeros,
             SoloQuitaCaracteresEspeciales,
-            SoloQuitaCaracteresDeControl
+            SoloQuitaCaracteresDeControl,
+            SoloNumeros,
+            Puntuacion
         }
 
         #region methods
@@ -535,6 +537,20 @@ namespace DalraRio.Library
                          (originalText.Substring(iLength, 1) == caracterFijo5) ||
                          (originalText.Substring(iLength, 1) == caracterFijo6) ||
                          (bytes[iLength] >= 127 && bytes[iLength] <= 255))
+                    {
+                        condicionValida = false;
+                    }
+                }
+                if (formaAplicar == FormaAplicar.SoloNumeros)
+                {
+                    if (bytes[iLength] < 48 || bytes[iLength] > 57)
+                    {
+                        condicionValida = false;
+                    }
+                }
+                if (formaAplicar == FormaAplicar.Puntuacion)
+                {
+                    if ((originalText.Substring(iLength, 1) == ".") || (originalText.Substring(iLength, 1) == "-"))
                     {
                         condicionValida = false;
                     }

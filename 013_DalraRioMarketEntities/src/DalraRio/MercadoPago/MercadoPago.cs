@@ -47,4 +47,11 @@ namespace DalraRio.MercadoPago
         public List<User> Users { get; set; }
     }
 
+    /// <summary>
+    /// A user of an MPUsers application.
+    /// </summary>
+    public class User
+    {
+    }
+
 }

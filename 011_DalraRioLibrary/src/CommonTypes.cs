@@ -1,0 +1,11 @@
+namespace DalraRio.Library
+
+{
+    /// <summary>
+    /// Tipo de dato de un <see cref="CommonParam"/>
+    /// </summary>
+    public enum CommonTypes
+    {
+    }
+
+}
