@@ -30,7 +30,7 @@ namespace DalraRio.Market.Entities
         public int Secuencia { get; set; }
         public string UserName { get; set; }
         public string UserToken { get; set; }
-        public int CodSector { get; set; }
+        public decimal? CodSector { get; set; }
         public string DescSector { get; set; }
 
         /// <summary>

@@ -245,6 +245,14 @@ namespace DalraRio.Market.Entities
         ANULADO = 3
     }
     /// <summary>
+    /// Fiscal validation state of a receipt, held in Comprobantes_Deudores.IdCAE.
+    /// </summary>
+    public enum ComprobantesDeudoresCAE
+    {
+        NoValidadoFiscalmente = 0,
+        ErrorValidacionFiscal = 1
+    }
+    /// <summary>
     /// Values are not in workflow order: A_PREPARAR is 0 and the default, while PROVISORIO is 100,
     /// and the side states use high codes (600, 900, 990, 999, 8000), so numeric comparisons do not
     /// follow the flow.

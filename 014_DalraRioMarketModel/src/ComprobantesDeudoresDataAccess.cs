@@ -255,9 +255,8 @@ namespace DalraRio.Market.Model
 
         public static List<ComprobantesDeudorEnt> ListAllSaldo(Guid GuidEntidadCliente)
         {
-            // Null dates and Guid.Empty for the branch are passed down, presumably meaning no date
-            // or branch filter. The overload that applies them takes a db, which is not defined in
-            // this class.
+            // Null dates and Guid.Empty for the branch are passed down, meaning no date or branch
+            // filter.
             return(ListAllSaldo(null, null, GuidEntidadCliente, Guid.Empty));
         }
         public static List<ComprobantesDeudorEnt> ListAllSaldo(DateTime? FechaDesde, DateTime? FechaHasta, Guid GuidEntidadCliente, Guid GuidSucursal)
@@ -268,6 +267,44 @@ namespace DalraRio.Market.Model
 
                 return (ListAllSaldo(db, FechaDesde, FechaHasta, GuidEntidadCliente, GuidSucursal));
             }
+        }
+
+        /// <summary>
+        /// Active receipts of the client that still have an amount to pay (ImporteAPagar), oldest
+        /// first. Null dates and Guid.Empty for the client or the branch leave that filter out; the
+        /// dates bound FechaComprob.
+        /// </summary>
+        public static List<ComprobantesDeudorEnt> ListAllSaldo(MarketEntities db, DateTime? FechaDesde, DateTime? FechaHasta, Guid GuidEntidadCliente, Guid GuidSucursal)
+        {
+            return (from c in db.Comprobantes_Deudores
+                    where c.Activo && c.ImporteAPagar > 0
+                        && (!FechaDesde.HasValue || c.FechaComprob >= FechaDesde.Value)
+                        && (!FechaHasta.HasValue || c.FechaComprob <= FechaHasta.Value)
+                        && (GuidEntidadCliente == Guid.Empty || c.GuidEntidadCliente == GuidEntidadCliente)
+                        && (GuidSucursal == Guid.Empty || c.GuidSucursal == GuidSucursal)
+                    orderby c.FechaComprob
+                    select new ComprobantesDeudorEnt()
+                    {
+                        Guid = c.Guid,
+                        GuidEmpresa = c.GuidEmpresa,
+                        GuidSucursal = c.GuidSucursal,
+                        GuidEntidadCliente = c.GuidEntidadCliente,
+                        NroComprobante = c.NroComprobante,
+                        FechaComprob = c.FechaComprob,
+                        FechaVtoPago = c.FechaVtoPago,
+                        GuidComprobFactTipo = c.GuidComprobFactTipo,
+                        IdEstado = c.IdEstado,
+                        Total = c.Total,
+                        ImporteAPagar = c.ImporteAPagar,
+                        Operacion = c.Operacion,
+                        SignoOperacion = c.SignoOperacion,
+                        Secuencia = c.Secuencia,
+                        Activo = c.Activo,
+                        NombreFantasia = c.Entidades_Clientes.NombreFantasia,
+                        Apellido = c.Entidades_Clientes.Apellido,
+                        Nombres = c.Entidades_Clientes.Nombres,
+                        ComprobanteFactTipo = c.GuidComprobFactTipo.HasValue ? c.Comprobantes_Fact_Tipos.Descripcion : ""
+                    }).ToList();
         }
 
         public static List<Comprobantes_Deudores> ListAllProvisorios(Guid GuidEmpresa)
@@ -281,7 +318,7 @@ namespace DalraRio.Market.Model
         }
         public static List<Comprobantes_Deudores> ListAllProvisorios(MarketEntities db, Guid GuidEmpresa)
         {
-            return (from p in db.Comprobantes_Deudores where p.GuidEmpresa.Equals(GuidEmpresa) && p.IdEstado == (int)ComprobantesDeudoresEstados.Provisorio select p).ToList();
+            return (from p in db.Comprobantes_Deudores where p.GuidEmpresa.Equals(GuidEmpresa) && p.IdEstado == (int)ComprobantesDeudoresEstados.PROVISORIO select p).ToList();
         }
 
         public static List<Comprobantes_Deudores> ListAllNoEntregados()
@@ -318,7 +355,7 @@ namespace DalraRio.Market.Model
                             where c.GuidEmpresa.Equals(GuidEmpresa)
                             && c.GuidMesa != null
                             && d.EsPostre == true
-                            && c.IdEstado == (int)ComprobantesDeudoresEstados.Provisorio
+                            && c.IdEstado == (int)ComprobantesDeudoresEstados.PROVISORIO
                             select c.Guid;
             return (query.Distinct().ToList());
         }
@@ -337,7 +374,7 @@ namespace DalraRio.Market.Model
             // When no draft exists, this returns a new, untracked object instead of null. Its Guid
             // is Guid.Empty, so callers must test for that rather than for null. Passing it to
             // Save creates a fresh record.
-            return (from p in db.Comprobantes_Deudores where p.GuidUsuarioAlta.Equals(GuidUsuario) && p.IdEstado == (int)ComprobantesDeudoresEstados.Provisorio select p).FirstOrDefault() ?? new Comprobantes_Deudores();
+            return (from p in db.Comprobantes_Deudores where p.GuidUsuarioAlta.Equals(GuidUsuario) && p.IdEstado == (int)ComprobantesDeudoresEstados.PROVISORIO select p).FirstOrDefault() ?? new Comprobantes_Deudores();
         }
 
         public static int GetTotalCubiertos(Guid GuidEmpresa,DateTime FechaDesde)
@@ -502,13 +539,13 @@ namespace DalraRio.Market.Model
             Delete(db, Find(db, Guid), GuidUsuario);
         }
         /// <summary>
-        /// Cancelling is a soft delete: the row stays and is marked Cancelada and inactive.
+        /// Cancelling is a soft delete: the row stays and is marked ANULADO and inactive.
         /// ImporteAPagar is zeroed so the receipt no longer counts as owed. FechaBaja takes the
         /// same server time as FechaModif, so both timestamps match exactly.
         /// </summary>
         public static void Delete(MarketEntities db, Comprobantes_Deudores Comprobantes_Deudor, Guid GuidUsuario)
         {
-            Comprobantes_Deudor.IdEstado = (int)ComprobantesDeudoresEstados.Cancelada;
+            Comprobantes_Deudor.IdEstado = (int)ComprobantesDeudoresEstados.ANULADO;
             Comprobantes_Deudor.Activo = false;
             Comprobantes_Deudor.GuidUsuarioModif = GuidUsuario;
             Comprobantes_Deudor.FechaModif = MarketDateTimeDataAccess.GetServerTime(db);
