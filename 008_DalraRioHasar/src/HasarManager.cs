@@ -16,6 +16,7 @@ namespace DalraRio.Hasar
 
         public HasarManager()
         {
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
         }
 
         /// <summary>
