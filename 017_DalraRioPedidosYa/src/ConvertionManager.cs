@@ -49,16 +49,16 @@ namespace DalraRio.PedidosYa
         {
             switch (Status)
             {
-                case "REJECTED": return PedidosYaEstados.Rejected;
-                case "EXPIRED": return PedidosYaEstados.Expired;
-                case "PREORDER": return PedidosYaEstados.Preorder;
-                case "CONFIRMED": return PedidosYaEstados.Confirmed;
-                case "CANCELLED": return PedidosYaEstados.Cancelled;
-                case "IN_PROGRESS": return PedidosYaEstados.InProgess;
-                case "NEAR_PICKUP": return PedidosYaEstados.NearPickup;
-                case "PICKED_UP": return PedidosYaEstados.PickedUp;
-                case "NEAR_DROPOFF": return PedidosYaEstados.NearDropOff;
-                case "COMPLETED": return PedidosYaEstados.Completed;
+                case "REJECTED": return PedidosYaEstados.REJECTED;
+                case "EXPIRED": return PedidosYaEstados.EXPIRED;
+                case "PREORDER": return PedidosYaEstados.PREORDER;
+                case "CONFIRMED": return PedidosYaEstados.CONFIRMED;
+                case "CANCELLED": return PedidosYaEstados.CANCELLED;
+                case "IN_PROGRESS": return PedidosYaEstados.IN_PROGRESS;
+                case "NEAR_PICKUP": return PedidosYaEstados.NEAR_PICKUP;
+                case "PICKED_UP": return PedidosYaEstados.PICKED_UP;
+                case "NEAR_DROPOFF": return PedidosYaEstados.NEAR_DROPOFF;
+                case "COMPLETED": return PedidosYaEstados.COMPLETED;
                 // Any status not listed, including null, maps to the enum's default value, so an
                 // unknown status cannot be told apart from whichever member is zero.
                 default: return default(PedidosYaEstados);

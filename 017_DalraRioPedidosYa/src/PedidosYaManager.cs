@@ -6,7 +6,7 @@ using DalraRio.Logging;
 using DalraRio.Market.Entities;
 using DalraRio.Market.Entities.PedidosYa;
 using RestSharp;
-using RestSharp.Deserializers;
+using RestSharp.Serialization.Json;
 
 
 namespace DalraRio.PedidosYa
