@@ -119,7 +119,7 @@ namespace DalraRio.Security
 
                         for (int i = 0; i < numReads; ++i)
                         {
-                            read = decStream.Read(buffer, 0, buffer.Length);
+                            read = decStream.ReadAtLeast(buffer, buffer.Length, false);
                             msOut.Write(buffer, 0, read);
                             hashDecStream.Write(buffer, 0, read);
                             totalBytesRead += read;
@@ -128,7 +128,7 @@ namespace DalraRio.Security
 
                         if (slack > 0)
                         {
-                            read = decStream.Read(buffer, 0, (int)slack);
+                            read = decStream.ReadAtLeast(buffer.AsSpan(0, (int)slack), (int)slack, false);
                             msOut.Write(buffer, 0, read);
                             hashDecStream.Write(buffer, 0, read);
                             totalBytesRead += read;
@@ -141,7 +141,7 @@ namespace DalraRio.Security
 
                         byte[] hashResult = hasher.Hash;
                         byte[] expectedHashResult = new byte[(hasher.HashSize / 8)];
-                        read = decStream.Read(expectedHashResult, 0, expectedHashResult.Length);
+                        read = decStream.ReadAtLeast(expectedHashResult, expectedHashResult.Length, false);
 
                         if (expectedHashResult.Length != read || !CheckByteArrays(expectedHashResult, hashResult))
                             throw new CryptoHelpException("File Corrupted!");

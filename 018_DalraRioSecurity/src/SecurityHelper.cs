@@ -289,7 +289,7 @@ namespace DalraRio.Security
 
         public static DateTimeResult ValidateDateTime(DateTime? dFecha)
         {
-            DateTimeResult ret = new DateTimeResult();
+            DateTimeResult ret = new DateTimeResult { Response = DateTimeResponse.Valid };
 
             try
             {
