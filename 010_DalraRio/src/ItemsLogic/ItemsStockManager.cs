@@ -266,14 +266,14 @@ namespace DalraRio.ItemsLogic
 
             if (Autenticacion.GetParametroLogico("OperaConItemChildren", false))
             {
-                Items itemStockProducto = ItemsDataAccess.Find(ItemStock.GuidItem);
+                Market.Model.Items itemStockProducto = ItemsDataAccess.Find(ItemStock.GuidItem);
                 if (itemStockProducto.GuidChildren.HasValue)
                 {
                     decimal ajusteChildren = Ajuste * itemStockProducto.CantidadUnidades.GetValueOrDefault(1);
                     UpdateStockFisico(Autenticacion, ItemStock.GuidDeposito, itemStockProducto.GuidChildren.Value, ItemStock.NumeroPartida, ajusteChildren, guidComprobante, guidComprobanteDetalle, GuidUsuario, Observaciones, idConcepto);
                 }
 
-                Items itemStockChildren = ItemsDataAccess.FindByChildren(ItemStock.GuidItem);
+                Market.Model.Items itemStockChildren = ItemsDataAccess.FindByChildren(ItemStock.GuidItem);
                 if (itemStockChildren != null)
                 {
                     decimal ajuste = Ajuste / itemStockChildren.CantidadUnidades.GetValueOrDefault(1);
@@ -307,7 +307,7 @@ namespace DalraRio.ItemsLogic
                             db.SaveChanges();
                             bExito = true;
                         }
-                        catch (System.Data.OptimisticConcurrencyException)
+                        catch (System.Data.Entity.Infrastructure.DbUpdateConcurrencyException)
                         {
                             System.Threading.Thread.Sleep(30);
                             db.Entry(itemStock).Reload();

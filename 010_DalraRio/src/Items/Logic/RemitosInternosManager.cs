@@ -80,7 +80,7 @@ namespace DalraRio.Items.Logic
                 // missing warehouse and a wrong state together.
                 if (Remitos_Internos.GuidDepositoOrigen == Guid.Empty || Remitos_Internos.GuidDepositoDestino == Guid.Empty)
                     result.AddError("Depósito de Origen o Destino no Cargado");
-                result.AddResult(ValidaCambioEstadoRemito(Remitos_Internos, RemitosInternosEstados.Enviado, Revierte));
+                result.AddResult(ValidaCambioEstadoRemito(Remitos_Internos, RemitosInternosEstados.ENVIADO, Revierte));
                 if (result.Errores.Count > 0)
                     return result;
 
@@ -90,7 +90,7 @@ namespace DalraRio.Items.Logic
                     // The current state is kept in IdEstadoPrev so a later revert can return to
                     // it.
                     Remitos_Internos.IdEstadoPrev = Remitos_Internos.IdEstado;
-                    Remitos_Internos.IdEstado = (int)RemitosInternosEstados.Enviado;
+                    Remitos_Internos.IdEstado = (int)RemitosInternosEstados.ENVIADO;
                     // The send date is kept if already set, so sending again after a revert that
                     // restored it keeps the first date.
                     if (!Remitos_Internos.FechaEnvio.HasValue)
@@ -111,8 +111,8 @@ namespace DalraRio.Items.Logic
                     }
                     else
                     {
-                        Remitos_Internos.IdEstado = (int)RemitosInternosEstados.Emitido;
-                        Remitos_Internos.IdEstadoPrev = (int)RemitosInternosEstados.Emitido;
+                        Remitos_Internos.IdEstado = (int)RemitosInternosEstados.EMITIDO;
+                        Remitos_Internos.IdEstadoPrev = (int)RemitosInternosEstados.EMITIDO;
                     }
                     Remitos_Internos.FechaEnvio = null;
                     strNumero = string.Format("Revierte Envío de Remito Nro. {0}", Remitos_Internos.Numero);
@@ -235,7 +235,7 @@ namespace DalraRio.Items.Logic
             {
                 // Validation replaces the result, so only validation errors are returned when it
                 // fails.
-                result = ValidaCambioEstadoRemito(RemitoInterno, RemitosInternosEstados.Recibido, Revierte);
+                result = ValidaCambioEstadoRemito(RemitoInterno, RemitosInternosEstados.RECIBIDO, Revierte);
                 if (result.HasErrores)
                     return result;
 
@@ -243,7 +243,7 @@ namespace DalraRio.Items.Logic
                 if (Revierte == false)
                 {
                     RemitoInterno.IdEstadoPrev = RemitoInterno.IdEstado;
-                    RemitoInterno.IdEstado = (int)RemitosInternosEstados.Recibido;
+                    RemitoInterno.IdEstado = (int)RemitosInternosEstados.RECIBIDO;
                     // The reception date is kept if it is already set. The receiving user is
                     // always overwritten with the current user.
                     if (!RemitoInterno.FechaRecepcion.HasValue)
@@ -264,8 +264,8 @@ namespace DalraRio.Items.Logic
                     }
                     else
                     {
-                        RemitoInterno.IdEstado = (int)RemitosInternosEstados.Enviado;
-                        RemitoInterno.IdEstadoPrev = (int)RemitosInternosEstados.Recibido;
+                        RemitoInterno.IdEstado = (int)RemitosInternosEstados.ENVIADO;
+                        RemitoInterno.IdEstadoPrev = (int)RemitosInternosEstados.RECIBIDO;
                     }
                     RemitoInterno.FechaRecepcion = null;
                     RemitoInterno.GuidUsuarioReceptor = null;
@@ -422,12 +422,12 @@ namespace DalraRio.Items.Logic
             string strNumeroPartida = string.Empty;
             Guid guidItem = Guid.Empty;
             decimal decCantidad = 0;
-            RemitosInternosEstados estadoAnterior = RemitosInternosEstados.Emitido;
+            RemitosInternosEstados estadoAnterior = RemitosInternosEstados.EMITIDO;
             try
             {
                 // Voiding is allowed from any state except Anulado, including Emitido. From
                 // Emitido neither stock branch below applies, so only the state changes.
-                result = ValidaCambioEstadoRemito(Remitos_Internos, RemitosInternosEstados.Anulado, Revierte);
+                result = ValidaCambioEstadoRemito(Remitos_Internos, RemitosInternosEstados.ANULADO, Revierte);
                 if (result.HasErrores)
                     return result;
                 //Cambio Estado
@@ -437,7 +437,7 @@ namespace DalraRio.Items.Logic
                     // estadoAnterior decides which warehouses are adjusted below. It is read after
                     // IdEstadoPrev is set, so it is the state the note had before voiding.
                     estadoAnterior = (RemitosInternosEstados)Remitos_Internos.IdEstadoPrev;
-                    Remitos_Internos.IdEstado = (int)RemitosInternosEstados.Anulado;
+                    Remitos_Internos.IdEstado = (int)RemitosInternosEstados.ANULADO;
                     // The void date is also passed to every stock movement of this step. On revert
                     // it is cleared first, so those movements get null.
                     Remitos_Internos.FechaBaja = MarketDateTimeDataAccess.GetServerTime(db);
@@ -455,8 +455,8 @@ namespace DalraRio.Items.Logic
                     }
                     else
                     {
-                        Remitos_Internos.IdEstado = (int)RemitosInternosEstados.Emitido;
-                        Remitos_Internos.IdEstadoPrev = (int)RemitosInternosEstados.Emitido;
+                        Remitos_Internos.IdEstado = (int)RemitosInternosEstados.EMITIDO;
+                        Remitos_Internos.IdEstadoPrev = (int)RemitosInternosEstados.EMITIDO;
                     }
                     // Read after the restore, so the stock reversal is keyed to the state the note
                     // returns to: Enviado or Recibido.
@@ -488,13 +488,13 @@ namespace DalraRio.Items.Logic
                         if (Revierte == false)//Anula Remito Interno
                         {
                             //Depósito Origen Enviado o Recibido
-                            if ((estadoAnterior == RemitosInternosEstados.Enviado && !bOperaConRecepcionDeRemitoInterno) || estadoAnterior == RemitosInternosEstados.Recibido)
+                            if ((estadoAnterior == RemitosInternosEstados.ENVIADO && !bOperaConRecepcionDeRemitoInterno) || estadoAnterior == RemitosInternosEstados.RECIBIDO)
                             {
                                 ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, guidItem, strNumeroPartida, decCantidad,
                                                     null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, true, true, Remito_Interno_Detalle.FechaVtoPartida);
                             }
                             //Depósito Destino Recibido
-                            if (estadoAnterior == RemitosInternosEstados.Recibido)
+                            if (estadoAnterior == RemitosInternosEstados.RECIBIDO)
                             {
                                 ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoDestino, guidItem, strNumeroPartida, decCantidad * -1,
                                                                    null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, false, false, null);
@@ -503,13 +503,13 @@ namespace DalraRio.Items.Logic
                         else
                         {
                             //Depósito Origen Enviado o Recibido Revierte Anulación
-                            if ((estadoAnterior == RemitosInternosEstados.Enviado && !bOperaConRecepcionDeRemitoInterno) || estadoAnterior == RemitosInternosEstados.Recibido)
+                            if ((estadoAnterior == RemitosInternosEstados.ENVIADO && !bOperaConRecepcionDeRemitoInterno) || estadoAnterior == RemitosInternosEstados.RECIBIDO)
                             {
                                 ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, guidItem, strNumeroPartida, decCantidad * -1,
                                                             null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, false, false, null);
                             }
                             //Depósito Destino Recibido Revierte Anulación
-                            if (estadoAnterior == RemitosInternosEstados.Recibido)
+                            if (estadoAnterior == RemitosInternosEstados.RECIBIDO)
                             {
                                 ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoDestino, guidItem, strNumeroPartida, decCantidad,
                                                               null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, true, true, Remito_Interno_Detalle.FechaVtoPartida);
@@ -585,15 +585,15 @@ namespace DalraRio.Items.Logic
                 RemitosInternosEstados estadoActual = (RemitosInternosEstados)Remitos_Internos.IdEstado;
                 switch (estadoActual)
                 {
-                    case RemitosInternosEstados.Enviado:
+                    case RemitosInternosEstados.ENVIADO:
                         // Results are merged with AddResult, so errors from the inner call surface
                         // in this result.
                         result.AddResult(EnviarRemito(db, Autenticacion, Remitos_Internos, true, bOperaConRecepcionDeRemitoInterno));
                         break;
-                    case RemitosInternosEstados.Recibido:
+                    case RemitosInternosEstados.RECIBIDO:
                         result.AddResult(RecibirRemito(db, Autenticacion, Remitos_Internos, true, bOperaConRecepcionDeRemitoInterno));
                         break;
-                    case RemitosInternosEstados.Anulado:
+                    case RemitosInternosEstados.ANULADO:
                         result.AddResult(AnularRemito(db, Autenticacion, Remitos_Internos, true, bOperaConRecepcionDeRemitoInterno));
                         break;
                     default:
@@ -632,41 +632,41 @@ namespace DalraRio.Items.Logic
             {
                 switch (NuevoEstado)
                 {
-                    case RemitosInternosEstados.Enviado:
+                    case RemitosInternosEstados.ENVIADO:
                         if (Revierte == false)
                         {
-                            if (EstadoActual != RemitosInternosEstados.Emitido)
+                            if (EstadoActual != RemitosInternosEstados.EMITIDO)
                                 result.AddError("El Estado no es Emitido");
                         }
                         else
                         {
-                            if (EstadoActual != RemitosInternosEstados.Enviado)
+                            if (EstadoActual != RemitosInternosEstados.ENVIADO)
                                 result.AddError("El Estado no es Enviado");
                         }
                         break;
-                    case RemitosInternosEstados.Recibido:
+                    case RemitosInternosEstados.RECIBIDO:
                         if (Revierte == false)
                         {
-                            if (EstadoActual != RemitosInternosEstados.Enviado)
+                            if (EstadoActual != RemitosInternosEstados.ENVIADO)
                                 result.AddError("El Estado no es Enviado");
                         }
                         else
                         {
-                            if (EstadoActual != RemitosInternosEstados.Recibido)
+                            if (EstadoActual != RemitosInternosEstados.RECIBIDO)
                                 result.AddError("El Estado no es Recibido");
                         }
                         break;
                     // Voiding has no single required prior state; only an already voided note is
                     // rejected.
-                    case RemitosInternosEstados.Anulado:
+                    case RemitosInternosEstados.ANULADO:
                         if (Revierte == false)
                         {
-                            if (EstadoActual == RemitosInternosEstados.Anulado)
+                            if (EstadoActual == RemitosInternosEstados.ANULADO)
                                 result.AddError("El Estado ya es Anulado");
                         }
                         else
                         {
-                            if (EstadoActual != RemitosInternosEstados.Anulado)
+                            if (EstadoActual != RemitosInternosEstados.ANULADO)
                                 result.AddError("El Estado no es Anulado");
                         }
                         break;
