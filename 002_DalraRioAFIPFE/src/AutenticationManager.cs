@@ -172,8 +172,7 @@ namespace DalraRio.AFIP.FE
             }
             try
             {
-                X509Certificate2 m_cert = new X509Certificate2();
-                m_cert.Import(_CertificatePath);
+                X509Certificate2 m_cert = X509CertificateLoader.LoadPkcs12FromFile(_CertificatePath, null);
                 return m_cert;
             }
             catch (Exception exc)
@@ -346,6 +345,7 @@ namespace DalraRio.AFIP.FE
                 {
                     _Parametros_WS.LoadParamLogin();
                     Service = _Parametros_WS.Id_WebService_Value;
+                    UniqueId = _Parametros_WS.UniqueId_Value;
                     CBU = _Parametros_WS.CBU_FacturaDeCredito;
                     AliasCBU = _Parametros_WS.AliasCBU_FacturaDeCredito;
                     TipoRegistro_MiPyMEs = _Parametros_WS.TipoRegistro_MiPyMEsM;

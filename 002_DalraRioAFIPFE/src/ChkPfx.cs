@@ -95,8 +95,7 @@ namespace DalraRio.AFIP.FE
             try
             {
 
-                X509Certificate2 m_cert = new X509Certificate2();
-                m_cert.Import(_CertificatePath);
+                X509Certificate2 m_cert = X509CertificateLoader.LoadPkcs12FromFile(_CertificatePath, null);
                 return m_cert;
             }
             catch (Exception exc)

@@ -70,7 +70,7 @@ namespace DalraRio.AFIP.FE
                         itemDetle.Pro_ds = item.ProDs;
                         itemDetle.Pro_precio_uni = (double)item.ProPrecioUni;
                         itemDetle.Pro_qty = (double)item.ProQty;
-                        itemDetle.Pro_total_item = itemDetle.Pro_total_item;
+                        itemDetle.Pro_total_item = (double)item.ProTotalItem;
                         itemDetle.Pro_umed = item.ProUmed;
 
                         if (objRequest.Items == null)

@@ -7,15 +7,24 @@ namespace DalraRio.AFIP.FE.WsFev1Afip {
         }
 
         public ServiceSoapClient(string endpointConfigurationName) :
-                base(endpointConfigurationName) {
+                base() {
         }
 
         public ServiceSoapClient(string endpointConfigurationName, string remoteAddress) :
-                base(endpointConfigurationName, remoteAddress) {
+                base(GetBinding(remoteAddress), new System.ServiceModel.EndpointAddress(remoteAddress)) {
         }
 
         public ServiceSoapClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) :
-                base(endpointConfigurationName, remoteAddress) {
+                base(GetBinding(remoteAddress.Uri.AbsoluteUri), remoteAddress) {
+        }
+
+        /// <summary>
+        /// WCF for .NET reads no endpoint configuration, so the binding follows the address: plain
+        /// HTTP for http:// and transport security for https://.
+        /// </summary>
+        internal static System.ServiceModel.BasicHttpBinding GetBinding(string remoteAddress) {
+            return new System.ServiceModel.BasicHttpBinding(remoteAddress.StartsWith("https:", System.StringComparison.OrdinalIgnoreCase) ?
+                System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.None) { MaxReceivedMessageSize = int.MaxValue };
         }
 
         public ServiceSoapClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) :
