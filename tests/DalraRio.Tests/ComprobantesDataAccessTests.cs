@@ -82,7 +82,7 @@ namespace DalraRio.Tests
         public void DetallesCierresValoresYProveedores()
         {
             var bebidas = new Items_Categorias { Guid = Guid.NewGuid(), GuidEmpresa = Empresa, Descripcion = "Bebidas" };
-            var coca = new Items { Guid = Guid.NewGuid(), GuidEmpresa = Empresa, Descripcion = "Coca", GuidCategoria = bebidas.Guid };
+            var coca = new Market.Model.Items { Guid = Guid.NewGuid(), GuidEmpresa = Empresa, Descripcion = "Coca", GuidCategoria = bebidas.Guid };
             var efectivo = new Comprobantes_Valores_Tipos { Guid = Guid.NewGuid(), GuidEmpresa = Empresa, IdComprobValorTipo = 2 };
             Comprobantes_Deudores comprobante;
             using (var db = new MarketEntities())

@@ -70,8 +70,8 @@ namespace DalraRio.Tests
             var d2 = new Comprobantes_Deudores_Detalles { Guid = Guid.NewGuid(), GuidItem = sinCategoria, Precio = 100, Cantidad = 1, GuidEmpleado1 = ana };
             using (var db = new MarketEntities())
             {
-                db.Items.Add(new Items { Guid = conCategoria, GuidCategoria = categoria, Activo = true });
-                db.Items.Add(new Items { Guid = sinCategoria, Activo = true });
+                db.Items.Add(new Market.Model.Items { Guid = conCategoria, GuidCategoria = categoria, Activo = true });
+                db.Items.Add(new Market.Model.Items { Guid = sinCategoria, Activo = true });
                 // Ana has a rate for the item and one for its category; Beto only for the category.
                 db.Entidades_Empleados_Categorias.Add(new Entidades_Empleados_Categorias { Guid = Guid.NewGuid(), GuidEmpleado = ana, GuidCategoria = categoria, PorcComision = 5, Activo = true });
                 db.Entidades_Empleados_Categorias.Add(new Entidades_Empleados_Categorias { Guid = Guid.NewGuid(), GuidEmpleado = ana, GuidItem = conCategoria, PorcComision = 10, Activo = true });

@@ -49,7 +49,7 @@ namespace DalraRio.Tests
             DateTime hoy = DateTime.Today;
             using (var db = new MarketEntities())
             {
-                db.Items.Add(new Items { Guid = servicio, GuidEmpresa = empresa, Descripcion = "Corte", Activo = true });
+                db.Items.Add(new Market.Model.Items { Guid = servicio, GuidEmpresa = empresa, Descripcion = "Corte", Activo = true });
                 db.Horarios.Add(new Horarios { Guid = horario, GuidEmpresa = empresa, Activo = true, Lu_I = Hora(9), Ma_I = Hora(9), Mi_I = Hora(9), Ju_I = Hora(9), Vi_I = Hora(9), Sa_I = Hora(9), Do_I = Hora(9) });
                 // Ana and Beto (no timetable) serve the service; Ciro serves another one.
                 foreach (var (empleado, horarioEmpleado, item) in new[] { (ana, (Guid?)horario, servicio), (beto, null, servicio), (ciro, horario, Guid.NewGuid()) })

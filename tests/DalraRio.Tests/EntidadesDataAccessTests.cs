@@ -53,7 +53,7 @@ namespace DalraRio.Tests
             var lopez = new Entidades_Empleados { GuidEmpresa = empresa, Codigo = 7, Apellido = "López", GuidUsuario = mozo.Guid, GuidoSector = salon.Guid, FechaIngreso = new DateTime(2020, 3, 1) };
             var diaz = new Entidades_Empleados { GuidEmpresa = empresa, Codigo = 8, Apellido = "Díaz", GuidUsuario = cajera.Guid, FechaIngreso = new DateTime(2021, 5, 1) };
             var sinUsuario = new Entidades_Empleados { GuidEmpresa = empresa, Codigo = 9, Apellido = "Ruiz", GuidUsuario = Guid.NewGuid(), FechaIngreso = new DateTime(2022, 1, 1) };
-            Items corte = new Items { Guid = Guid.NewGuid(), GuidCategoria = categoria }, otro = new Items { Guid = Guid.NewGuid() };
+            Market.Model.Items corte = new Market.Model.Items { Guid = Guid.NewGuid(), GuidCategoria = categoria }, otro = new Market.Model.Items { Guid = Guid.NewGuid() };
             using (var db = new MarketEntities())
             {
                 db.Seguridad_Usuarios.Add(mozo);

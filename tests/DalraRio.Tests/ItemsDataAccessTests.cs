@@ -18,14 +18,14 @@ namespace DalraRio.Tests
         public void ItemsCodigosDeBarrasYStock()
         {
             Guid empresa = Guid.NewGuid(), categoria = Guid.NewGuid(), deposito = Guid.NewGuid(), detalle = Guid.NewGuid();
-            var coca = new Items { GuidEmpresa = empresa, Codigo = "779", Descripcion = "Coca Cola", GuidCategoria = categoria, QuickAccess = true, Orden = 30 };
-            var agua = new Items { GuidEmpresa = empresa, Codigo = "780", Descripcion = "Agua", GuidCategoria = categoria, Orden = 20 };
-            var pepsi = new Items { GuidEmpresa = empresa, Codigo = "781", Descripcion = "Pepsi", GuidCategoria = categoria, QuickAccess = true, Orden = 50 };
+            var coca = new Market.Model.Items { GuidEmpresa = empresa, Codigo = "779", Descripcion = "Coca Cola", GuidCategoria = categoria, QuickAccess = true, Orden = 30 };
+            var agua = new Market.Model.Items { GuidEmpresa = empresa, Codigo = "780", Descripcion = "Agua", GuidCategoria = categoria, Orden = 20 };
+            var pepsi = new Market.Model.Items { GuidEmpresa = empresa, Codigo = "781", Descripcion = "Pepsi", GuidCategoria = categoria, QuickAccess = true, Orden = 50 };
             var l2 = new Items_Stocks { Guid = Guid.NewGuid(), GuidDeposito = deposito, NumeroPartida = "L2" };
             var ana = new Seguridad_Usuarios { Guid = Guid.NewGuid(), Nombre = "Ana" };
             using (var db = new MarketEntities())
             {
-                foreach (Items item in new[] { coca, agua, pepsi }) ItemsDataAccess.Create(db, item, Usuario);
+                foreach (Market.Model.Items item in new[] { coca, agua, pepsi }) ItemsDataAccess.Create(db, item, Usuario);
                 pepsi.Activo = false;
                 foreach (var (codigo, principal) in new[] { ("7790001", true), ("7790002", false) })
                     ItemsCodigosBarrasDataAccess.Create(db, new Items_Codigos_Barras { GuidItem = coca.Guid, CodigoBarra = codigo, Principal = principal }, Usuario);
