@@ -141,12 +141,17 @@ namespace DalraRio.Tests
         {
             Guid grupo = Guid.NewGuid(), factTipo = Guid.NewGuid();
             Comprobantes_Deudores comprob, sinCierre;
+            // The invoice type exists before the vouchers, as a caller's would.
+            using (var db = new MarketEntities())
+            {
+                db.Comprobantes_Fact_Tipos.Add(new Comprobantes_Fact_Tipos { Guid = factTipo, Descripcion = "Factura A", Discrimina = true, Activo = true });
+                db.SaveChanges();
+            }
             using (var db = new MarketEntities())
             {
                 db.Iva_Tipos.Add(new Iva_Tipos { Id = 50, Descripcion = "21%", Porcentaje = 21 });
                 db.Iva_Tipos.Add(new Iva_Tipos { Id = 51, Descripcion = "0%", Porcentaje = 0 });
                 db.Iva_Tipos.Add(new Iva_Tipos { Id = 52, Descripcion = "10,5%", Porcentaje = 10.5m });
-                db.Comprobantes_Fact_Tipos.Add(new Comprobantes_Fact_Tipos { Guid = factTipo, Descripcion = "Factura A", Discrimina = true, Activo = true });
                 foreach (var (descripcion, agrupador, externo) in new[] { ("Neto gravado", (int?)50, (int?)null), ("No gravado", 51, null), ("IVA 21", null, 50) })
                     db.Comprobantes_Cierres_Detalle.Add(new Comprobantes_Cierres_Detalle { Guid = Guid.NewGuid(), GuidComprobCierreAgrupa = grupo, Descripcion = descripcion, IdIvaAgrupador = agrupador, IdIvaRefValorExterno = externo, Activo = true });
                 (comprob, _) = Comprobante(db, grupo, (50, 121, 2), (51, 50, 1));
