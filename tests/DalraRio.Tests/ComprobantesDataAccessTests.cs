@@ -91,8 +91,8 @@ namespace DalraRio.Tests
                 db.Items_Categorias.Add(bebidas);
                 db.Items.Add(coca);
                 db.Comprobantes_Valores_Tipos.Add(efectivo);
-                // Dated before the period that the other test lists.
-                comprobante = Comprobante(db, Guid.NewGuid(), Suc1, D0.AddDays(-1), ComprobantesDeudoresEstados.FACTURADO, 0);
+                // Dated before the period that the other test lists, and not to be validated.
+                comprobante = Comprobante(db, Guid.NewGuid(), Suc1, D0.AddDays(-1), ComprobantesDeudoresEstados.FACTURADO, 0, null, 0);
                 ComprobantesDeudoresDetallesDataAccess.Create(db, new Comprobantes_Deudores_Detalles { GuidComprobante = comprobante.Guid, GuidItem = coca.Guid, Cantidad = 2, Precio = 50 }, cajero.Guid);
                 ComprobantesDeudoresDetallesDataAccess.Create(db, new Comprobantes_Deudores_Detalles { GuidComprobante = comprobante.Guid, Cantidad = 1, FechaPreparado = D1 }, cajero.Guid);
                 var anulado = new Comprobantes_Deudores_Cierres { GuidComprobante = comprobante.Guid, Importe = 100 };
