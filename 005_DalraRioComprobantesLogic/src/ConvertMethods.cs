@@ -1,12 +1,12 @@
 namespace DalraRio.SqlQueries
 {
     /// <summary>
-    /// Conversiones de los textos de fecha que devuelve SQL Server (estilo 112)
+    /// Converts the date texts that SQL Server returns in style 112
     /// </summary>
     public static class ConvertMethods
     {
         /// <summary>
-        /// De "yyyyMMdd" a "yyyy-MM-dd": "20230415" da "2023-04-15"
+        /// From "yyyyMMdd" to "yyyy-MM-dd": "20230415" gives "2023-04-15"
         /// </summary>
         public static string ConvertFecha(string sFecha)
         {
@@ -14,7 +14,7 @@ namespace DalraRio.SqlQueries
         }
 
         /// <summary>
-        /// De "yyyyMM" a "yyyy-MM": "202304" da "2023-04"
+        /// From "yyyyMM" to "yyyy-MM": "202304" gives "2023-04"
         /// </summary>
         public static string ConvertAnioMes(string sAnioMes)
         {
