@@ -86,7 +86,7 @@ namespace DalraRio.AFIP.CodigoQR
                 }
                 else if (SignoMonetario == "U$S")
                 {
-                    Js.Moneda = "PES";
+                    Js.Moneda = "DOL";
                 }
                 else if (SignoMonetario == "€")
                 {

@@ -51,7 +51,7 @@ namespace DalraRio.AFIP.FE
         {
             try
             {
-                X509Certificate2 m_cert = OpenCertificate();
+                X509Certificate2 m_cert = OpenCertificate(pfx);
 
                 // Both names take everything after the first "CN=", including any subject
                 // components that follow it. If "CN=" is absent, IndexOf returns -1 and the

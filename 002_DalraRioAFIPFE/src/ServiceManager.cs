@@ -575,7 +575,7 @@ namespace DalraRio.AFIP.FE
 
         public List<Entities.KeyValueEnt> GetTiposComprobantes()
         {
-            if (DateTime.UtcNow < Auth.ExpirationTime)
+            if (DateTime.Now < Auth.ExpirationTime)
             {
                 List<Entities.KeyValueEnt> list = new List<Entities.KeyValueEnt>();
 
@@ -596,7 +596,7 @@ namespace DalraRio.AFIP.FE
 
         public List<Entities.KeyValueEnt> GetTiposConceptos()
         {
-            if (DateTime.UtcNow < Auth.ExpirationTime)
+            if (DateTime.Now < Auth.ExpirationTime)
             {
                 List<Entities.KeyValueEnt> list = new List<Entities.KeyValueEnt>();
 
@@ -617,7 +617,7 @@ namespace DalraRio.AFIP.FE
 
         public List<Entities.KeyValueEnt> GetTiposDocumento()
         {
-            if (DateTime.UtcNow < Auth.ExpirationTime)
+            if (DateTime.Now < Auth.ExpirationTime)
             {
                 List<Entities.KeyValueEnt> list = new List<Entities.KeyValueEnt>();
 
@@ -638,7 +638,7 @@ namespace DalraRio.AFIP.FE
 
         public List<Entities.KeyValueEnt> GetTiposIVA()
         {
-            if (DateTime.UtcNow < Auth.ExpirationTime)
+            if (DateTime.Now < Auth.ExpirationTime)
             {
                 List<Entities.KeyValueEnt> list = new List<Entities.KeyValueEnt>();
 
@@ -659,7 +659,7 @@ namespace DalraRio.AFIP.FE
 
         public List<Entities.KeyValueEnt> GetTiposMoneda()
         {
-            if (DateTime.UtcNow < Auth.ExpirationTime)
+            if (DateTime.Now < Auth.ExpirationTime)
             {
                 List<Entities.KeyValueEnt> list = new List<Entities.KeyValueEnt>();
 
@@ -680,7 +680,7 @@ namespace DalraRio.AFIP.FE
 
         public List<Entities.KeyValueEnt> GetOpcionales()
         {
-            if (DateTime.UtcNow < Auth.ExpirationTime)
+            if (DateTime.Now < Auth.ExpirationTime)
             {
                 List<Entities.KeyValueEnt> list = new List<Entities.KeyValueEnt>();
 
@@ -701,7 +701,7 @@ namespace DalraRio.AFIP.FE
 
         public List<Entities.KeyValueEnt> GetTiposTributo()
         {
-            if (DateTime.UtcNow < Auth.ExpirationTime)
+            if (DateTime.Now < Auth.ExpirationTime)
             {
                 List<Entities.KeyValueEnt> list = new List<Entities.KeyValueEnt>();
 
@@ -722,7 +722,7 @@ namespace DalraRio.AFIP.FE
 
         public List<Entities.FEPtoVentaEnt> GetPuntosDeVenta()
         {
-            if (DateTime.UtcNow < Auth.ExpirationTime)
+            if (DateTime.Now < Auth.ExpirationTime)
             {
                 List<Entities.FEPtoVentaEnt> list = new List<Entities.FEPtoVentaEnt>();
 
@@ -743,7 +743,7 @@ namespace DalraRio.AFIP.FE
 
         public Entities.FECotizacionEnt GetCotizacionMoneda(string MonedaId, string FchCotiz)
         {
-            if (DateTime.UtcNow < Auth.ExpirationTime)
+            if (DateTime.Now < Auth.ExpirationTime)
             {
                 FECotizacionResponse resp = ws.FEParamGetCotizacion(authRequest, MonedaId, FchCotiz);
 
@@ -759,7 +759,7 @@ namespace DalraRio.AFIP.FE
 
         public int GetCantMaxRegistros()
         {
-            if (DateTime.UtcNow < Auth.ExpirationTime)
+            if (DateTime.Now < Auth.ExpirationTime)
             {
                 FERegXReqResponse resp = ws.FECompTotXRequest(authRequest);
 

@@ -208,13 +208,13 @@ namespace DalraRio.Library
                 // Thousands are built from the count of thousands, e.g. 21000 -> "VEINTIUN MIL";
                 // for 1000 to 1999 the earlier branch writes "MIL" without "UN".
                 result = NumberToLetters(Math.Truncate(value / 1000)) + " MIL";
+                // "UNO MIL" arises when the thousands count ends in one (e.g. 101) and is
+                // shortened to "UN MIL"; the check needs at least seven characters, which
+                // every thousands result here has.
+                if (result.Contains("MIL") && result.Substring(result.Length - 7, 7) == "UNO MIL")
+                    result = result.Substring(0, result.Length - 7) + "UN MIL";
                 if ((value % 1000) > 0)
                 {
-                    // "UNO MIL" arises when the thousands count ends in one (e.g. 101) and is
-                    // shortened to "UN MIL"; the check needs at least seven characters, which
-                    // every thousands result here has.
-                    if (result.Contains("MIL") && result.Substring(result.Length - 7, 7) == "UNO MIL")
-                        result = result.Substring(0, result.Length - 7) + "UN MIL";
                     result = result + " " + NumberToLetters(value % 1000);
                     // Same rule as the hundreds: a number ending in "UN" becomes "UNO" when it
                     // closes the phrase.
@@ -1095,7 +1095,7 @@ namespace DalraRio.Library
                     }
                     else if (format.Contains("yy"))
                     {
-                        intYear = int.Parse(text.Substring(format.IndexOf('y'), 2));
+                        intYear = CultureInfo.CurrentCulture.Calendar.ToFourDigitYear(int.Parse(text.Substring(format.IndexOf('y'), 2)));
                     }
                     if (format.Contains("MM"))
                     {

@@ -99,9 +99,7 @@ namespace DalraRio.PedidosYa
                     g_WZ.lastUpdated = List_WZ[count_1].lastUpdated;
                     g_WorkingZones.Add(g_WZ);
 
-                    // Only the ring at index 1 of each zone's coordinates is read, so a zone with
-                    // fewer than two rings throws here.
-                    int int_count2 = List_WZ[count_1].polygon.coordinates[1].ToList().Count;
+                    int int_count2 = List_WZ[count_1].polygon.coordinates[0].ToList().Count;
 
                     List<List<List<double>>> Marker = List_WZ[count_1].polygon.coordinates;
 
@@ -114,16 +112,10 @@ namespace DalraRio.PedidosYa
                 while (count_3 < int_count2)
                 {
                     NMCoordinate g_coordinates = new NMCoordinate();
-                    // Every zone gets one coordinate per point of ring 1, but only the zone named
-                    // exactly "Zona de entrega - 20" has them filled in; other zones keep the
-                    // default values of NMCoordinate.
-                    if (g_WZ.name == "Zona de entrega - 20")
-                    {
-                        // The pair is read as [longitude, latitude], so index 1 goes to Latitude
-                        // and index 0 to Longitude.
-                        g_coordinates.Latitude = double.Parse(Marker[1].ToList().ElementAt(count_3).ToList().ElementAt(1).ToString());
-                        g_coordinates.Longitude = double.Parse(Marker[1].ToList().ElementAt(count_3).ToList().ElementAt(0).ToString());
-                    }
+                    // The pair is read as [longitude, latitude], so index 1 goes to Latitude
+                    // and index 0 to Longitude.
+                    g_coordinates.Latitude = double.Parse(Marker[0].ToList().ElementAt(count_3).ToList().ElementAt(1).ToString());
+                    g_coordinates.Longitude = double.Parse(Marker[0].ToList().ElementAt(count_3).ToList().ElementAt(0).ToString());
                     
                     g_WorkingZones[count_1].polygon.coordinates.Add(g_coordinates);
                     count_3++;

@@ -108,8 +108,9 @@ namespace DalraRio.Tests
         public void ChkPfx_ReadsTheCertificatesSubjectAndDates()
         {
             var pfx = new ChkPfx();
-            pfx.Checkeing(ArcaFixture.Certificado);
+            pfx.Checkeing(ArcaFixture.CertificadoHomologacion);
             Assert.True(pfx.IfChecking);
+            Assert.Equal(ArcaFixture.CertificadoHomologacion, pfx.CertificatePath);
             Assert.Equal(("Prueba", "CUIT " + ArcaFixture.Cuit), (pfx.NombreEntidad, pfx.CUIT));
             Assert.Equal((arca.Cert.NotBefore, arca.Cert.NotAfter), (pfx.ValidoDesde, pfx.ValidoHasta));
         }

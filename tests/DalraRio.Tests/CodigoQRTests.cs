@@ -37,6 +37,11 @@ namespace DalraRio.Tests
             Assert.Equal(1m, (decimal)js["ctz"]);
             Assert.Equal(30712345671L, (long)js["nroDocRec"]);
             Assert.Equal(71234567890123L, (long)js["codAut"]);
+
+            qr.SignoMonetario = "U$S";
+            url = qr.GetQRCode();
+            js = JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(url.Substring(url.IndexOf("?p=") + 3))));
+            Assert.Equal("DOL", (string)js["moneda"]);
         }
 
         [Fact]

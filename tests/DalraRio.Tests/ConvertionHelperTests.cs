@@ -15,6 +15,7 @@ namespace DalraRio.Tests
             Assert.Equal("MIL DOSCIENTOS TREINTA Y CUATRO CON 50/100", NumberToLetters(1234.5m, null, null, null, null));
             Assert.Equal("  $ veintiun mil trescientos veintiuno con 0/100 ----------------", NumberToLetters(21321m, 2, "$", true, true));
             Assert.Equal("DOS MILLONES  QUINIENTOS CON 7/100", NumberToLetters(2000500.07m, 0, "", false, false));
+            Assert.Equal("CIENTO UN MIL CON 0/100", NumberToLetters(101000m, null, null, null, null));
         }
 
         [Theory]
@@ -37,6 +38,7 @@ namespace DalraRio.Tests
         {
             Assert.Equal(new DateTime(2024, 3, 5, 10, 20, 30), ConvertStringToDateTime("05/03/2024 10:20:30", "dd/MM/yyyy HH:mm:ss"));
             Assert.Equal(new DateTime(2024, 3, 5), ConvertStringToDateTime("20240305 10:20", "yyyyMMdd HH:mm"));
+            Assert.Equal(new DateTime(2024, 12, 25), ConvertStringToDateTime("25/12/24", "dd/MM/yy"));
             Assert.Equal(29, UltimoDiaDeMesAnio(2, 2024));
             Assert.Equal(31, UltimoDiaDeMesAnio(12, 2023));
             Assert.Equal(-1, UltimoDiaDeMesAnio(13, 2024));

@@ -106,19 +106,19 @@ namespace DalraRio.Tests
         }
 
         [Fact]
-        public void GetWorkingZones_ReadsRingOneAsLongitudeLatitude()
+        public void GetWorkingZones_ReadsEachZonesOuterRingAsLongitudeLatitude()
         {
             double[][] exterior = { new[] { -58.50, -34.50 }, new[] { -58.40, -34.50 }, new[] { -58.40, -34.60 } };
-            double[][] anillo = { new[] { -58.45, -34.55 }, new[] { -58.44, -34.56 } };
-            api.AgregarZona("Zona de entrega - 20", exterior, anillo);
-            api.AgregarZona("Zona norte", exterior, anillo);
+            double[][] norte = { new[] { -58.45, -34.55 }, new[] { -58.44, -34.56 } };
+            api.AgregarZona("Zona de entrega - 20", exterior, norte);
+            api.AgregarZona("Zona norte", norte);
             Assert.True(mgr.Login(login));
 
             List<NMWorkingZones> zonas = mgr.GetWorkingZones();
 
             Assert.Equal(new[] { "Zona de entrega - 20", "Zona norte" }, zonas.ConvertAll(z => z.name));
-            Assert.Equal(new[] { (-34.55, -58.45), (-34.56, -58.44) }, zonas[0].polygon.coordinates.ConvertAll(c => (c.Latitude, c.Longitude)));
-            Assert.Equal(new[] { (0.0, 0.0), (0.0, 0.0) }, zonas[1].polygon.coordinates.ConvertAll(c => (c.Latitude, c.Longitude)));
+            Assert.Equal(new[] { (-34.50, -58.50), (-34.50, -58.40), (-34.60, -58.40) }, zonas[0].polygon.coordinates.ConvertAll(c => (c.Latitude, c.Longitude)));
+            Assert.Equal(new[] { (-34.55, -58.45), (-34.56, -58.44) }, zonas[1].polygon.coordinates.ConvertAll(c => (c.Latitude, c.Longitude)));
         }
     }
 }
