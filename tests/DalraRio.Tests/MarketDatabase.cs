@@ -42,7 +42,7 @@ namespace DalraRio.Tests
         /// </summary>
         public static int Execute(string sql, params object[] values)
         {
-            using (var connection = new SQLiteConnection($"data source={File};BinaryGUID=False"))
+            using (var connection = new SQLiteConnection($"data source={File};BinaryGUID=False;Pooling=True"))
             using (var command = new SQLiteCommand(sql, connection))
             {
                 for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
