@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using DalraRio.Comprobantes.Logic;
 using DalraRio.ConstValues;
@@ -244,6 +246,37 @@ namespace DalraRio.Tests
             Assert.Equal("A-0001-00000123", ComprobantesDeudoresManager.RetornaNroComprobanteConFormato(123, "A", "0001"));
             Assert.Equal("B-00000007", ComprobantesDeudoresManager.RetornaNroComprobanteConFormato(7, "B", null));
             Assert.Equal("0002-00000007", ComprobantesDeudoresManager.RetornaNroComprobanteConFormato(7, "", "0002"));
+        }
+        [Fact]
+        public void ListVentasDataSource_PorDiaMesItemYCliente()
+        {
+            Guid lacteos = Guid.NewGuid(), panaderia = Guid.NewGuid(), leche = Guid.NewGuid(), pan = Guid.NewGuid(), paz = Guid.NewGuid();
+            using (var db = new MarketEntities())
+            {
+                db.Items_Categorias.Add(new Items_Categorias { Guid = lacteos, GuidEmpresa = Empresa, Descripcion = "Lácteos", Activo = true });
+                db.Items_Categorias.Add(new Items_Categorias { Guid = panaderia, GuidEmpresa = Empresa, Descripcion = "Panadería", Activo = true });
+                db.Items.Add(new Market.Model.Items { Guid = leche, GuidEmpresa = Empresa, GuidCategoria = lacteos, Descripcion = "Leche", Activo = true });
+                db.Items.Add(new Market.Model.Items { Guid = pan, GuidEmpresa = Empresa, GuidCategoria = panaderia, Descripcion = "Pan", Activo = true });
+                foreach (var (fecha, cliente, item, cantidad) in new[] { (new DateTime(2024, 3, 5, 10, 0, 0), paz, leche, 2m), (new DateTime(2024, 3, 5, 10, 0, 0), paz, pan, 1m), (new DateTime(2024, 3, 20, 18, 30, 0), Guid.NewGuid(), leche, 3m) })
+                {
+                    var comprob = new Comprobantes_Deudores { Guid = Guid.NewGuid(), GuidEmpresa = Empresa, FechaComprob = fecha, GuidEntidadCliente = cliente, SignoOperacion = 1, Activo = true };
+                    db.Comprobantes_Deudores.Add(comprob);
+                    db.Comprobantes_Deudores_Detalles.Add(new Comprobantes_Deudores_Detalles { Guid = Guid.NewGuid(), GuidComprobante = comprob.Guid, GuidItem = item, Descripcion = item == leche ? "Leche" : "Pan", Cantidad = cantidad, Precio = item == leche ? 100 : 50, Costo = item == leche ? 60 : 30, Activo = true });
+                }
+                db.SaveChanges();
+            }
+            var auth = new AutenticacionEnt();
+            auth.SetParametros(new List<ParametroEnt> { new ParametroEnt { Clave = "FormatoFechaSQLServer", Valor = "yyyy-MM-dd HH:mm:ss" } });
+            var ninguno = new List<Guid>();
+            List<(string, string, decimal, decimal, decimal, decimal)> Estadistica(Hashtable agrupadores, List<Guid> clientes) =>
+                EstadisticasVentasManager.ListVentasDataSource(auth, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31, 23, 59, 59), agrupadores, ninguno, clientes, ninguno, ninguno, ninguno, ninguno, false, false)
+                    .Rows.Cast<DataRow>().Select(r => (r["FechaAnioMes"].ToString(), r["Producto"].ToString(), Convert.ToDecimal(r["CantVendida"]), Convert.ToDecimal(r["TotalVendido"]), Convert.ToDecimal(r["CostoTotal"]), Math.Round(Convert.ToDecimal(r["RentaPromedio"]), 4)))
+                    .OrderBy(r => r.Item1).ThenBy(r => r.Item2).ToList();
+
+            Assert.Equal(new[] { ("2024-03-05", "", 3m, 250m, 150m, 0.4m), ("2024-03-20", "", 3m, 300m, 180m, 0.4m) }, Estadistica(new Hashtable { ["Fecha"] = true }, ninguno));
+            Assert.Equal(new[] { ("2024-03", "", 6m, 550m, 330m, 0.4m) }, Estadistica(new Hashtable { ["MesAnio"] = true }, ninguno));
+            Assert.Equal(new[] { ("", "Leche", 5m, 500m, 300m, 0.4m), ("", "Pan", 1m, 50m, 30m, 0.4m) }, Estadistica(new Hashtable { ["Producto"] = true }, ninguno));
+            Assert.Equal(new[] { ("", "", 3m, 250m, 150m, 0.4m) }, Estadistica(new Hashtable(), new List<Guid> { paz }));
         }
     }
 }

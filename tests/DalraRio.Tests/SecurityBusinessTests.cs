@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using DalraRio.Market.Model;
 using DalraRio.Security;
 using Xunit;
 
@@ -40,6 +42,32 @@ namespace DalraRio.Tests
             Assert.Equal(1, SecurityBusiness.UpdatePassword(ana, "nueva'clave"));
             Assert.Equal(ana, SecurityBusiness.ValidateToken("ana", "nueva'clave"));
             Assert.Equal(Guid.Empty, SecurityBusiness.ValidateToken("ana", "clave"));
+        }
+        [Fact]
+        public void RoleLinksBySql()
+        {
+            Guid ana = Guid.NewGuid(), beto = Guid.NewGuid(), cajeros = Guid.NewGuid(), accion = Guid.NewGuid();
+            // The role as an administrator sets it up: its GuidRol and its home page.
+            MarketDatabase.Execute("INSERT INTO Seguridad_Roles (Guid, Nombre, Activo, GuidRol, DefaultHomePage) VALUES (@p0, 'Cajeros', 1, @p0, 'Ventas')", cajeros.ToString());
+
+            Assert.Equal(1, SecurityBusiness.CreateUserGroupRelation(ana, cajeros));
+            Assert.Equal(1, SecurityBusiness.CreateUserGroupRelation(beto, cajeros));
+            Assert.Equal(1, SecurityBusiness.CreateGroupActionRelation(cajeros, accion));
+            Assert.Equal("Ventas", SecurityBusiness.GetDefaultHomePage(ana));
+            Assert.Equal(1, SecurityBusiness.RemoveUserGroupRelByUser(ana));
+            Assert.Equal(string.Empty, SecurityBusiness.GetDefaultHomePage(ana));
+            Assert.Equal("Ventas", SecurityBusiness.GetDefaultHomePage(beto));
+
+            using (var db = new MarketEntities())
+            {
+                Seguridad_Usuarios_Roles usuarioRol = db.Seguridad_Usuarios_Roles.Single(r => r.GuidRol == cajeros);
+                Seguridad_Roles_Acciones rolAccion = db.Seguridad_Roles_Acciones.Single(r => r.GuidRol == cajeros);
+                Assert.Equal((beto, true, accion, true), (usuarioRol.GuidUsuario, usuarioRol.Activo, rolAccion.GuidAccion, rolAccion.Activo));
+                Assert.NotEqual(usuarioRol.Guid, rolAccion.Guid);
+                Assert.InRange(usuarioRol.FechaModif, DateTime.Now.AddMinutes(-5), DateTime.Now);
+            }
+            Assert.Equal(1, SecurityBusiness.RemoveUserGroupRelByGroup(cajeros));
+            Assert.Equal(string.Empty, SecurityBusiness.GetDefaultHomePage(beto));
         }
     }
 }
