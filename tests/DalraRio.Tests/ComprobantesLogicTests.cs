@@ -247,6 +247,7 @@ namespace DalraRio.Tests
             Assert.Equal("B-00000007", ComprobantesDeudoresManager.RetornaNroComprobanteConFormato(7, "B", null));
             Assert.Equal("0002-00000007", ComprobantesDeudoresManager.RetornaNroComprobanteConFormato(7, "", "0002"));
         }
+
         [Fact]
         public void ListVentasDataSource_PorDiaMesItemYCliente()
         {

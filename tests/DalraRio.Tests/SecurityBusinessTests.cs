@@ -43,6 +43,7 @@ namespace DalraRio.Tests
             Assert.Equal(ana, SecurityBusiness.ValidateToken("ana", "nueva'clave"));
             Assert.Equal(Guid.Empty, SecurityBusiness.ValidateToken("ana", "clave"));
         }
+
         [Fact]
         public void RoleLinksBySql()
         {
