@@ -158,12 +158,9 @@ namespace DalraRio.Market.Model
             Delete(db, Find(db, Guid), GuidUsuario);
         }
 
-        /// <summary>
-        /// Changes no field: it only marks the entity Modified, so SaveChanges writes it back with
-        /// the values it already holds.
-        /// </summary>
         public static void Delete(MarketEntities db, Cajas Caja, Guid GuidUsuario)
         {
+            Caja.Activo = false;
             db.Entry(Caja).State = System.Data.Entity.EntityState.Modified;
         }
     }

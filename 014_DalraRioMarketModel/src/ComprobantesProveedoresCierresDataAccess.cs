@@ -102,10 +102,10 @@ namespace DalraRio.Market.Model
         /// </summary>
         public static List<Comprobantes_Proveedores_Cierres> ListAll(MarketEntities db, Guid GuidEmpresa, int IdSubDiario)
         {
-            var query = from o in db.Comprobantes_Cierres_Agrupa
-                        where o.GuidEmpresa.Equals(GuidEmpresa) && o.Activo == true && o.IdSudDiario == IdSubDiario
-                        join cd in db.Comprobantes_Cierres_Detalle on o.Guid equals cd.GuidComprobCierreAgrupa
-                        where cd.Activo == true
+            // The rows are read first and the entities built in memory: LINQ to Entities cannot
+            // construct a mapped entity inside a query.
+            var query = from o in db.Comprobantes_Cierres_Agrupa.Where(o => o.GuidEmpresa.Equals(GuidEmpresa) && o.Activo == true && o.IdSudDiario == IdSubDiario).AsEnumerable()
+                        join cd in db.Comprobantes_Cierres_Detalle.Where(cd => cd.Activo == true).AsEnumerable() on o.Guid equals cd.GuidComprobCierreAgrupa
                         select new Comprobantes_Proveedores_Cierres
                         {
                             // Guid is the group's Guid, so all lines from the same group share one

@@ -7,7 +7,7 @@ using Xunit;
 namespace DalraRio.Tests
 {
     /// <summary>
-    /// Cash (014): the cash registers of some branches, the last movement and balance of a register, the last shift closing.
+    /// Cash (014): the cash registers of some branches (a deleted one listed only with inactive ones), the last movement and balance of a register, the last shift closing.
     /// </summary>
     [Collection("Database")]
     public class CajasDataAccessTests : IClassFixture<MarketDatabase>
@@ -17,11 +17,11 @@ namespace DalraRio.Tests
         [Fact]
         public void CajasMovimientosYCierres()
         {
-            Guid caja1 = Guid.NewGuid(), caja2 = Guid.NewGuid(), comprobante = Guid.NewGuid();
+            Guid caja1 = Guid.NewGuid(), caja2 = Guid.NewGuid(), vieja = Guid.NewGuid(), comprobante = Guid.NewGuid();
             using (var db = new MarketEntities())
             {
                 foreach (var (guid, nombre, sucursal, activa) in new (Guid, string, Guid?, bool)[] {
-                    (caja1, "Caja B", Suc1, true), (caja2, "Caja A", null, true), (Guid.NewGuid(), "Caja C", Suc2, true), (Guid.NewGuid(), "Caja D", Suc1, false) })
+                    (caja1, "Caja B", Suc1, true), (caja2, "Caja A", null, true), (Guid.NewGuid(), "Caja C", Suc2, true), (Guid.NewGuid(), "Caja D", Suc1, false), (vieja, "Caja Vieja", Suc1, true) })
                     db.Cajas.Add(new Cajas { Guid = guid, Nombre = nombre, GuidSucursal = sucursal, Activo = activa });
                 foreach (var (sucursal, total) in new[] { (Suc1, 100m), (Suc1, 300m), (Suc2, 900m) })
                 {
@@ -36,8 +36,9 @@ namespace DalraRio.Tests
                 new Cajas_Ingresos_Egresos { GuidEmpresa = Empresa, GuidCaja = caja1, Egreso = 70, SaldoEfectivo = 0 } };
             foreach (var movimiento in movimientos) CajasIngresosEgresosDataAccess.Create(movimiento, Usuario);
             CajasIngresosEgresosDataAccess.Delete(movimientos[3].Guid, Usuario);
+            CajasDataAccess.Delete(vieja, Usuario);
 
-            Assert.Equal(new[] { "Caja A", "Caja B", "Caja D" }, CajasDataAccess.ListAll(new List<Guid> { Suc1 }, false).Select(c => c.Nombre));
+            Assert.Equal(new[] { "Caja A", "Caja B", "Caja D", "Caja Vieja" }, CajasDataAccess.ListAll(new List<Guid> { Suc1 }, false).Select(c => c.Nombre));
             using (var db = new MarketEntities())
             {
                 Assert.Equal(new[] { "Caja A", "Caja B" }, CajasDataAccess.ListAll(db, new List<Guid> { Suc1 }).Select(c => c.Nombre));

@@ -8,7 +8,7 @@ using Xunit;
 namespace DalraRio.Tests
 {
     /// <summary>
-    /// Vouchers and receipts (014): listing receipts with their client, type, state, table and waiter; balances; states.
+    /// Vouchers and receipts (014): listing receipts with their client, type, state, table and waiter; balances; states; the closing lines of a new supplier invoice.
     /// </summary>
     [Collection("Database")]
     public class ComprobantesDataAccessTests : IClassFixture<MarketDatabase>
@@ -85,6 +85,10 @@ namespace DalraRio.Tests
             var coca = new Market.Model.Items { Guid = Guid.NewGuid(), GuidEmpresa = Empresa, Descripcion = "Coca", GuidCategoria = bebidas.Guid };
             var efectivo = new Comprobantes_Valores_Tipos { Guid = Guid.NewGuid(), GuidEmpresa = Empresa, IdComprobValorTipo = 2 };
             Comprobantes_Deudores comprobante;
+            var grupos = new[] { (Guid.NewGuid(), true, 2), (Guid.NewGuid(), false, 2), (Guid.NewGuid(), true, 1) };
+            var detalles = new[] { (grupos[0].Item1, "IVA 21%", 2, 21m, true), (grupos[0].Item1, "Neto", 1, 100m, true), (grupos[0].Item1, "Anulado", 0, 0m, false),
+                (grupos[1].Item1, "Del grupo inactivo", 0, 0m, true), (grupos[2].Item1, "Del subdiario 1", 0, 0m, true) }
+                .Select(d => new Comprobantes_Cierres_Detalle { Guid = Guid.NewGuid(), GuidComprobCierreAgrupa = d.Item1, Descripcion = d.Item2, OrdenCierreFactura = d.Item3, PorcentajeAAplicar = d.Item4, Activo = d.Item5 }).ToArray();
             using (var db = new MarketEntities())
             {
                 db.Seguridad_Usuarios.Add(cajero);
@@ -101,6 +105,10 @@ namespace DalraRio.Tests
                 anulado.Activo = false;
                 ComprobantesValoresDataAccess.Create(db, new Comprobantes_Valores { GuidComprobante = comprobante.Guid, GuidComprobValorTipo = efectivo.Guid, Importe = 100 }, cajero.Guid);
                 ComprobantesProveedoresDataAccess.Create(db, new Comprobantes_Proveedores { GuidEmpresa = Empresa, NroComprobante = "A-0003-00000123", Total = 500 }, cajero.Guid);
+                // Closing groups: an active one of sub-journal 2, an inactive one, one of sub-journal 1, each with its details.
+                foreach (var (guid, activo, subDiario) in grupos)
+                    db.Comprobantes_Cierres_Agrupa.Add(new Comprobantes_Cierres_Agrupa { Guid = guid, GuidEmpresa = Empresa, Descripcion = "Grupo", IdSudDiario = subDiario, Activo = activo });
+                db.Comprobantes_Cierres_Detalle.AddRange(detalles);
                 db.SaveChanges();
 
                 Assert.Equal(new[] { coca.Guid }, ComprobantesDeudoresDetallesDataAccess.ListAll(db, comprobante.Guid, true).Select(d => d.GuidItem.Value));
@@ -111,6 +119,8 @@ namespace DalraRio.Tests
                 Assert.Equal((100m, 2), (valor.Importe.Value, valor.IdComprobValorTipoAgrupagor));
                 Assert.Equal(500m, ComprobantesProveedoresDataAccess.Find(db, "A-0003-00000123").Total);
             }
+            Assert.Equal(new[] { (grupos[0].Item1, grupos[0].Item1, detalles[1].Guid, "Neto", 100m, 0m), (grupos[0].Item1, grupos[0].Item1, detalles[0].Guid, "IVA 21%", 21m, 0m) },
+                ComprobantesProveedoresCierresDataAccess.ListAll(Empresa, 2).Select(c => (c.Guid, c.GuidComprobCierreAgrupa, c.GuidComprobCierreDetalle, c.Descripcion, c.PorcentajeAAplicar.Value, c.Importe.Value)));
         }
     }
 }
