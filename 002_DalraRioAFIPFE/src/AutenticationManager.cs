@@ -525,7 +525,7 @@ namespace DalraRio.AFIP.FE
                     {
                         // A URL looked up here is stored back into Parametros_WS, so later calls
                         // skip the lookup.
-                        Parametros_WS.URLHomologacionWSAA_Value = SqlDataAccess.GetParametroTexto("URLFactElectServiceSoapHomologacion");
+                        Parametros_WS.URLHomologacionWSAA_Value = SqlDataAccess.GetParametroTexto("URLFactElectLoginCMSHomologacion");
                     }
                     _LoginCMSClient = new LoginCMSClient("LoginCms", Parametros_WS.URLHomologacionWSAA_Value);
                 }
@@ -533,7 +533,7 @@ namespace DalraRio.AFIP.FE
                 {
                     if (string.IsNullOrEmpty(Parametros_WS.URLProduccionWSAA_Value))
                     {
-                        Parametros_WS.URLProduccionWSAA_Value = SqlDataAccess.GetParametroTexto("URLFactElectServiceSoapProduccion");
+                        Parametros_WS.URLProduccionWSAA_Value = SqlDataAccess.GetParametroTexto("URLFactElectLoginCMSProduccion");
                     }
                     _LoginCMSClient = new LoginCMSClient("LoginCms", Parametros_WS.URLProduccionWSAA_Value);
                 }

@@ -105,6 +105,14 @@ namespace DalraRio.Tests
         }
 
         [Fact]
+        public void GetClient_LooksUpTheLoginAddressTheParametersLack()
+        {
+            var manager = new AutenticationManager(false, new ParamWS_AFIP(false) { Id_WebService_Value = "wsfe" }) { UniqueId = "4711" };
+            manager.GetClient(ArcaFixture.CertificadoHomologacion);
+            Assert.True(manager.ExpirationTime > DateTime.Now);
+        }
+
+        [Fact]
         public void ChkPfx_ReadsTheCertificatesSubjectAndDates()
         {
             var pfx = new ChkPfx();
