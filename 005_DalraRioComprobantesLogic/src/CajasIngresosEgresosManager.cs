@@ -242,8 +242,12 @@ namespace DalraRio.Comprobantes.Logic
                 {
                     // Adds a separator only when text is already present, giving "Customer;
                     // Employee".
-                    cia.Observaciones += String.IsNullOrEmpty(cia.Observaciones) ? string.Empty : "; ";
-                    cia.Observaciones += lEmpleados.Find(p => p.Guid == cia.GuidEmpleado.Value).Descripcion;
+                    var emp = lEmpleados.Find(p => p.Guid == cia.GuidEmpleado.Value);
+                    if (emp != null)
+                    {
+                        cia.Observaciones += String.IsNullOrEmpty(cia.Observaciones) ? string.Empty : "; ";
+                        cia.Observaciones += emp.Descripcion;
+                    }
                 }
             }
 
