@@ -88,6 +88,7 @@ namespace DalraRio.Comprobantes.Logic
             catch (Exception e)
             {
                 Logger.Write(e);
+                throw;
             }
         }
     }
