@@ -192,7 +192,7 @@ namespace DalraRio.Entidad.Logic
                 {
                     Horarios horario = lstHorarios.Find(p => p.Guid == empleado.GuidHorario.Value);
                     // Desde medianoche hasta la hora que inicia el horariocorresponde al dia de hoy
-                    DateTime? dt = horario.GetInicia(dtHoy);
+                    DateTime? dt = horario != null ? horario.GetInicia(dtHoy) : null;
                     if (dt != null)
                     {
                         // Blocks midnight to the schedule start. Seconds are zeroed, so a start of
