@@ -328,7 +328,7 @@ namespace DalraRio.Hasar
         /// </summary>
         public bool ImprimirDescuento( double preciounitario, string preciobase, double mIva, string descripcion)
         {
-            if (descripcion.Trim().Length > 20) descripcion.Substring(1, 20);
+            if (descripcion.Trim().Length > 20) descripcion = descripcion.Substring(0, 20);
 	        if(preciobase.ToUpper()=="TOTAL")
 	        {
 		        hasarc.ImprimirDescuentoItem(descripcion, preciounitario, hfl.argentina.HasarImpresoraFiscalRG3561.ModosDeDisplay.INFORMACION_Y_PRECIO, hfl.argentina.HasarImpresoraFiscalRG3561.ModosDePrecio.ConIVA);
@@ -344,7 +344,7 @@ namespace DalraRio.Hasar
         /// </summary>
         public bool ImprimirDescuentoGral(double preciounitario, string preciobase, double mIva, string descripcion)
         {
-            if (descripcion.Trim().Length > 20) descripcion.Substring(1, 20);
+            if (descripcion.Trim().Length > 20) descripcion = descripcion.Substring(0, 20);
             if(preciobase.ToUpper()=="TOTAL")
                 hasarc.ImprimirAjuste(descripcion, preciounitario, hfl.argentina.HasarImpresoraFiscalRG3561.ModosDeDisplay.INFORMACION_Y_PRECIO, hfl.argentina.HasarImpresoraFiscalRG3561.ModosDePrecio.ConIVA,"", hfl.argentina.HasarImpresoraFiscalRG3561.TiposDeAjustes.DescuentoAPie);
             else
@@ -359,7 +359,7 @@ namespace DalraRio.Hasar
         public bool ImprimirRecargoGral(double preciounitario, string preciobase, double mIva, string descripcion)
         {
 
-            if (descripcion.Trim().Length > 20) descripcion.Substring(1, 20);
+            if (descripcion.Trim().Length > 20) descripcion = descripcion.Substring(0, 20);
             if(preciobase.ToUpper()=="TOTAL")
                 hasarc.ImprimirAjuste(descripcion, preciounitario, hfl.argentina.HasarImpresoraFiscalRG3561.ModosDeDisplay.INFORMACION_Y_PRECIO, hfl.argentina.HasarImpresoraFiscalRG3561.ModosDePrecio.ConIVA,"", hfl.argentina.HasarImpresoraFiscalRG3561.TiposDeAjustes.RecargoAPie);
             else
@@ -625,7 +625,7 @@ namespace DalraRio.Hasar
         {
             if(cadena.Trim().Length>20) cadena = cadena.Substring(1,20);
             int nrodoc = Convert.ToInt32(cadena);
-            hasarc.CargarDocumentoAsociado(0);
+            hasarc.CargarDocumentoAsociado(nrodoc);
 
 	        return Errores("NroDocAnulaB");
         }
@@ -634,7 +634,7 @@ namespace DalraRio.Hasar
         {
             if (cadena.Trim().Length > 20) cadena = cadena.Substring(1, 20);
             int nrodoc = Convert.ToInt32(cadena);
-            hasarc.CargarDocumentoAsociado(0);
+            hasarc.CargarDocumentoAsociado(nrodoc);
 
 	        return Errores("NroDocAnulaA");
         }
