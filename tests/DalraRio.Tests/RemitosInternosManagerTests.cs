@@ -41,6 +41,13 @@ namespace DalraRio.Tests
 
             var remito = RemitosInternosDataAccess.Find(r);
             Assert.Equal(((int)RemitosInternosEstados.ANULADO, (int?)RemitosInternosEstados.RECIBIDO, m.U), (remito.IdEstado, remito.IdEstadoPrev, remito.GuidUsuarioReceptor.Value));
+
+            // Reverting the void and then the reception steps back one state each time.
+            Assert.True(RemitosInternosManager.AnularRemito(m.Autenticacion, r, true).Result);
+            Assert.Equal((6m, 7m), (Stock(m, m.D1), Stock(m, m.D2)));
+            Assert.True(RemitosInternosManager.RecibirRemito(m.Autenticacion, r, true).Result);
+            Assert.Equal((6m, 3m), (Stock(m, m.D1), Stock(m, m.D2)));
+            Assert.Equal((int)RemitosInternosEstados.ENVIADO, RemitosInternosDataAccess.Find(r).IdEstado);
         }
 
         [Fact]

@@ -150,12 +150,12 @@ namespace DalraRio.Items.Logic
                             if (Revierte == false)//Envío de Remito Interno
                             {
                                 //Depósito Origen
-                                ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, -decCantidad, null, null, Autenticacion.GuidUsuario, strNumero, 5, null, false, false, null);
+                                result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, -decCantidad, null, null, Autenticacion.GuidUsuario, strNumero, 5, null, false, false, null));
                             }
                             else
                             {
                                 //Depósito Origen Revierte Envío
-                                ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, decCantidad, null, null, Autenticacion.GuidUsuario, strNumero, 15, null, true, true, Remitos_Internos_Detalle.FechaVtoPartida);
+                                result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, decCantidad, null, null, Autenticacion.GuidUsuario, strNumero, 15, null, true, true, Remitos_Internos_Detalle.FechaVtoPartida));
                             }
                         }
                     }
@@ -306,11 +306,13 @@ namespace DalraRio.Items.Logic
                                 //Depósito Origen Recibido
                                 resCosto = ItemsStockManager.UpdateStockFisico(Autenticacion, RemitoInterno.GuidDepositoOrigen, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, -decCantidad,
                                                                                     null, null, Autenticacion.GuidUsuario, strNumero, 5, null, false, false, null);
+                                result.AddResult(resCosto);
                             }
 
                             //Depósito Destino Recibido
                             ResultEnt res = ItemsStockManager.UpdateStockFisico(Autenticacion, RemitoInterno.GuidDepositoDestino, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, decCantidad,
                                                                                 null, null, Autenticacion.GuidUsuario, strNumero, 5, null, true, true, Remitos_Internos_Detalle.FechaVtoPartida);
+                            result.AddResult(res);
                             // Cost and location are only adjusted when the destination update
                             // returned a stock row. The changes are made on that returned object.
                             if (res.ValidObjectReturn)
@@ -333,22 +335,21 @@ namespace DalraRio.Items.Logic
                         else
                         {
                             //Depósito Origen Revierte Recepción
-                            decCantidad = Remitos_Internos_Detalle.CantidadRecibida ?? 0;
-                            // Here the quantity is CantidadRecibida or 0, not Cantidad, so a line
-                            // with no received quantity moves nothing when the reception is
-                            // reverted. For example, CantidadRecibida null moves 0 even if
-                            // Cantidad is 10.
+                            decCantidad = Remitos_Internos_Detalle.CantidadRecibida ?? Remitos_Internos_Detalle.Cantidad;
+                            // Here the quantity is CantidadRecibida or Cantidad, as in the
+                            // reception, so the revert moves the same quantity the reception
+                            // moved.
                             if (bOperaConRecepcionDeRemitoInterno)
                             {
                                 // The origin is credited back only when reception enabled the
                                 // debit, mirroring the forward branch.
-                                ItemsStockManager.UpdateStockFisico(Autenticacion, RemitoInterno.GuidDepositoOrigen, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, decCantidad,
-                                                                null, null, Autenticacion.GuidUsuario, strNumero, 5, null, true, true, Remitos_Internos_Detalle.FechaVtoPartida);
+                                result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, RemitoInterno.GuidDepositoOrigen, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, decCantidad,
+                                                                null, null, Autenticacion.GuidUsuario, strNumero, 5, null, true, true, Remitos_Internos_Detalle.FechaVtoPartida));
                             }
 
                             //Depósito Destino Revierte Recepción
-                            ItemsStockManager.UpdateStockFisico(Autenticacion, RemitoInterno.GuidDepositoDestino, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, decCantidad * -1,
-                                                                null, null, Autenticacion.GuidUsuario, strNumero, 15, null, false, false, null);
+                            result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, RemitoInterno.GuidDepositoDestino, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, decCantidad * -1,
+                                                                null, null, Autenticacion.GuidUsuario, strNumero, 15, null, false, false, null));
                         }
 
                     }
@@ -446,12 +447,13 @@ namespace DalraRio.Items.Logic
                 }
                 else
                 {
-                    // Unlike send and receive, reverting a void does not step IdEstadoPrev down.
-                    // The state goes back to the state before the void, and IdEstadoPrev keeps
-                    // that same value.
+                    // As in send and receive, the state goes back to the state before the void,
+                    // and IdEstadoPrev is stepped down by one.
                     if (Remitos_Internos.IdEstadoPrev >= 1 && Remitos_Internos.IdEstadoPrev <= 4)
                     {
                         Remitos_Internos.IdEstado = (int)Remitos_Internos.IdEstadoPrev;
+                        if (Remitos_Internos.IdEstadoPrev > 1)
+                            Remitos_Internos.IdEstadoPrev = Remitos_Internos.IdEstadoPrev - 1;
                     }
                     else
                     {
@@ -460,7 +462,7 @@ namespace DalraRio.Items.Logic
                     }
                     // Read after the restore, so the stock reversal is keyed to the state the note
                     // returns to: Enviado or Recibido.
-                    estadoAnterior = (RemitosInternosEstados)Remitos_Internos.IdEstadoPrev;
+                    estadoAnterior = (RemitosInternosEstados)Remitos_Internos.IdEstado;
                     Remitos_Internos.FechaBaja = null;
                     Remitos_Internos.GuidUsuarioBaja = null;
                     strNumero = string.Format("Revierte Anulación de Remito Nro. {0}", Remitos_Internos.Numero);
@@ -490,14 +492,14 @@ namespace DalraRio.Items.Logic
                             //Depósito Origen Enviado o Recibido
                             if ((estadoAnterior == RemitosInternosEstados.ENVIADO && !bOperaConRecepcionDeRemitoInterno) || estadoAnterior == RemitosInternosEstados.RECIBIDO)
                             {
-                                ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, guidItem, strNumeroPartida, decCantidad,
-                                                    null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, true, true, Remito_Interno_Detalle.FechaVtoPartida);
+                                result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, guidItem, strNumeroPartida, decCantidad,
+                                                    null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, true, true, Remito_Interno_Detalle.FechaVtoPartida));
                             }
                             //Depósito Destino Recibido
                             if (estadoAnterior == RemitosInternosEstados.RECIBIDO)
                             {
-                                ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoDestino, guidItem, strNumeroPartida, decCantidad * -1,
-                                                                   null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, false, false, null);
+                                result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoDestino, guidItem, strNumeroPartida, decCantidad * -1,
+                                                                   null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, false, false, null));
                             }
                         }
                         else
@@ -505,14 +507,14 @@ namespace DalraRio.Items.Logic
                             //Depósito Origen Enviado o Recibido Revierte Anulación
                             if ((estadoAnterior == RemitosInternosEstados.ENVIADO && !bOperaConRecepcionDeRemitoInterno) || estadoAnterior == RemitosInternosEstados.RECIBIDO)
                             {
-                                ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, guidItem, strNumeroPartida, decCantidad * -1,
-                                                            null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, false, false, null);
+                                result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, guidItem, strNumeroPartida, decCantidad * -1,
+                                                            null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, false, false, null));
                             }
                             //Depósito Destino Recibido Revierte Anulación
                             if (estadoAnterior == RemitosInternosEstados.RECIBIDO)
                             {
-                                ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoDestino, guidItem, strNumeroPartida, decCantidad,
-                                                              null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, true, true, Remito_Interno_Detalle.FechaVtoPartida);
+                                result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoDestino, guidItem, strNumeroPartida, decCantidad,
+                                                              null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, true, true, Remito_Interno_Detalle.FechaVtoPartida));
                             }
                         }
                     }
