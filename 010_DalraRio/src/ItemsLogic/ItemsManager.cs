@@ -215,7 +215,7 @@ namespace DalraRio.ItemsLogic
                 list = (from i in itemSource
                         join b in ent.Items_Codigos_Barras
                         on i.Guid equals b.GuidItem into barrasJoin
-                        from lj in barrasJoin.DefaultIfEmpty()
+                        from lj in barrasJoin.Where(b => b.Activo).DefaultIfEmpty()
                         where lj == null || lj.Activo
                         select new ProductoEnt
                         {
