@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using DalraRio.ItemsLogic;
+using DalraRio.Market.Entities;
 using DalraRio.Market.Model;
 using Xunit;
 
@@ -43,6 +45,25 @@ namespace DalraRio.Tests
             Assert.Equal(12m, ItemsStocksDataAccess.Find(m.StockA1).StockActual);
             var anulacion = ItemsStocksAuditDataAccess.ListAll(detalle).Single(a => a.IdConcepto == 11);
             Assert.Equal((2m, comprobante), (anulacion.Ajuste, anulacion.GuidComprobante));
+        }
+
+        [Fact]
+        public void ItemChildren_AnAdjustmentMovesTheItemOnceAndItsChildByTheUnits()
+        {
+            var m = new ItemsDatos();
+            m.Autenticacion.SetParametros(new List<ParametroEnt> { new ParametroEnt { Clave = "OperaConItemChildren", Valor = "True" } });
+            m.Guardar();
+            using (var db = new MarketEntities())
+            {
+                var caja = db.Items.Find(m.A);
+                (caja.GuidChildren, caja.CantidadUnidades) = (m.B, 6);
+                db.SaveChanges();
+            }
+
+            Assert.True(ItemsStockManager.UpdateStockFisico(m.Autenticacion, m.D1, m.A, "P1", 1, null, null, m.U).Result);
+
+            Assert.Equal(11m, ItemsStocksDataAccess.Find(m.StockA1).StockActual);
+            Assert.Equal(6m, ItemsStocksDataAccess.ListByItem(m.B).Sum(s => s.StockActual));
         }
 
         [Fact]

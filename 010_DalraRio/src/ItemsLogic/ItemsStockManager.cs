@@ -52,7 +52,7 @@ namespace DalraRio.ItemsLogic
 
                             decimal faltas = ComprobanteDeudorDetalle.Faltas ?? 0;
 
-                            ComprobanteDeudorDetalle.Faltas = -(faltas + ajusteTotal + faltante);
+                            ComprobanteDeudorDetalle.Faltas = faltas - (ajusteTotal + faltante);
 
                             ajusteTotal = faltante > 0 ? -faltante : 0;
                             ComprobanteDeudorDetalle.Cantidad = ComprobanteDeudorDetalle.CantPrev - ajusteTotal;
@@ -270,7 +270,11 @@ namespace DalraRio.ItemsLogic
                 if (itemStockProducto.GuidChildren.HasValue)
                 {
                     decimal ajusteChildren = Ajuste * itemStockProducto.CantidadUnidades.GetValueOrDefault(1);
-                    UpdateStockFisico(Autenticacion, ItemStock.GuidDeposito, itemStockProducto.GuidChildren.Value, ItemStock.NumeroPartida, ajusteChildren, guidComprobante, guidComprobanteDetalle, GuidUsuario, Observaciones, idConcepto);
+                    Items_Stocks childrenStock = GetOrCreateStock(Autenticacion.GuidEmpresa, ItemStock.GuidDeposito, itemStockProducto.GuidChildren.Value, ItemStock.NumeroPartida);
+                    childrenStock.StockActual += ajusteChildren;
+                    UpdateStockFisico(childrenStock, Autenticacion.GuidUsuario);
+
+                    CreateStockAudit(childrenStock, ajusteChildren, GuidUsuario, idConcepto.Value, 1, guidComprobante, guidComprobanteDetalle, Observaciones);
                 }
 
                 Market.Model.Items itemStockChildren = ItemsDataAccess.FindByChildren(ItemStock.GuidItem);
@@ -528,7 +532,8 @@ namespace DalraRio.ItemsLogic
             {
                 stocksProcesados.Add(audit.GuidStock);
 
-                ajusteTotal += audit.Ajuste;
+                if (audit.GuidStock == ComprobanteDeudorDetalle.GuidStock)
+                    ajusteTotal += audit.Ajuste;
             }
 
             if (ComprobanteDeudorDetalle.GuidStock.HasValue && !stocksProcesados.Contains(ComprobanteDeudorDetalle.GuidStock.Value))
