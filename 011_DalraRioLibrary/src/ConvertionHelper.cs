@@ -59,7 +59,7 @@ namespace DalraRio.Library
             // Cents come from the fraction times 100, rounded; e.g. 12.345 gives 34.5 -> 34 after
             // Convert.ToInt32 banker's rounding to even. Anything past the second decimal is
             // therefore dropped or rounded, not truncated.
-            Centavos = Convert.ToInt32(Math.Round((Convertir - Entero) * 100, 2));
+            Centavos = Convert.ToInt32(Math.Round(Math.Abs(Convertir - Entero) * 100, 2));
             // Zero cents still print "CON 0/100" so the amount line always carries a cents part.
             if (Centavos > 0)
             {
@@ -108,7 +108,9 @@ namespace DalraRio.Library
             // on this for value / 10 and value / 100 results.
             value = Math.Truncate(value);
 
-            if (value == 0)
+            if (value < 0)
+                result = "MENOS " + NumberToLetters(-value);
+            else if (value == 0)
                 result = "CERO";
             else if (value == 1)
                 result = "UNO";
@@ -422,11 +424,11 @@ namespace DalraRio.Library
         {
             bool condicionValida = true;
             string resultString = "";
-            // ASCII encoding turns every non-ASCII character into a single '?' (63), so the byte
+            // Every non-ASCII character is turned into '?' (63), so the byte
             // tests below see 63, not the original code, for accented letters. Each char maps to
             // one byte, so bytes and originalText indexes line up, including surrogate halves.
-            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(originalText);
-            // Null originalText is not handled; GetBytes throws first.
+            byte[] bytes = originalText.Select(c => c < 128 ? (byte)c : (byte)63).ToArray();
+            // Null originalText is not handled; the byte conversion throws first.
             for (int iLength = 0; iLength <= originalText.Length - 1; iLength++)
             {
                 condicionValida = true;
@@ -442,6 +444,7 @@ namespace DalraRio.Library
                 }
                 if (formaAplicar == FormaAplicar.ParaElControladorFiscal)
                 {
+                    int largoPrevio = resultString.Length;
                     // Control bytes, 33-41 and the listed symbols are removed; the substring
                     // checks for "ñ" and "Ñ" test the original character because its byte is 63.
                     if (bytes[iLength] >= 0 && bytes[iLength] <= 31 || (bytes[iLength] >= 33 && bytes[iLength] <= 41) ||
@@ -462,34 +465,36 @@ namespace DalraRio.Library
                     {
                         condicionValida = false;
                     }
-                    else if (bytes[iLength] == 159 || bytes[iLength] == 221)
+                    else if (originalText[iLength] == 159 || originalText[iLength] == 221)
                         resultString += "Y";
-                    else if (bytes[iLength] == 209)
+                    else if (originalText[iLength] == 209)
                         resultString += "N";
-                    else if (bytes[iLength] == 241)
+                    else if (originalText[iLength] == 241)
                         resultString += "n";
-                    else if (bytes[iLength] >= 192 && bytes[iLength] <= 198)
+                    else if (originalText[iLength] >= 192 && originalText[iLength] <= 198)
                         resultString += "A";
-                    else if (bytes[iLength] >= 200 && bytes[iLength] <= 203)
+                    else if (originalText[iLength] >= 200 && originalText[iLength] <= 203)
                         resultString += "E";
-                    else if (bytes[iLength] >= 204 && bytes[iLength] <= 207)
+                    else if (originalText[iLength] >= 204 && originalText[iLength] <= 207)
                         resultString += "I";
-                    else if (bytes[iLength] >= 210 && bytes[iLength] <= 214)
+                    else if (originalText[iLength] >= 210 && originalText[iLength] <= 214)
                         resultString += "O";
-                    else if (bytes[iLength] >= 217 && bytes[iLength] <= 220)
+                    else if (originalText[iLength] >= 217 && originalText[iLength] <= 220)
                         resultString += "U";
-                    else if (bytes[iLength] >= 224 && bytes[iLength] <= 230)
+                    else if (originalText[iLength] >= 224 && originalText[iLength] <= 230)
                         resultString += "a";
-                    else if (bytes[iLength] >= 232 && bytes[iLength] <= 235)
+                    else if (originalText[iLength] >= 232 && originalText[iLength] <= 235)
                         resultString += "e";
-                    else if (bytes[iLength] >= 236 && bytes[iLength] <= 239)
+                    else if (originalText[iLength] >= 236 && originalText[iLength] <= 239)
                         resultString += "i";
-                    else if (bytes[iLength] >= 242 && bytes[iLength] <= 246)
+                    else if (originalText[iLength] >= 242 && originalText[iLength] <= 246)
                         resultString += "o";
-                    else if (bytes[iLength] >= 249 && bytes[iLength] <= 252)
+                    else if (originalText[iLength] >= 249 && originalText[iLength] <= 252)
                         resultString += "u";
-                    else if (bytes[iLength] >= 253 && bytes[iLength] <= 255)
+                    else if (originalText[iLength] >= 253 && originalText[iLength] <= 255)
                         resultString += "y";
+                    if (resultString.Length > largoPrevio)
+                        condicionValida = false;
                 }
                 if (formaAplicar == FormaAplicar.SoloQuitaCaracteresEspeciales)
                 {
@@ -862,9 +867,9 @@ namespace DalraRio.Library
         public static decimal ConvertToDecimalNew(string input)
         {
             decimal result;
-            // AllowDecimalPoint rejects signs and thousand separators, so a failed parse returns 0
+            // Thousand separators are rejected, so a failed parse returns 0
             // with no error signal.
-            decimal.TryParse(NormalizeNumber(input), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out result);
+            decimal.TryParse(NormalizeNumber(input), NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out result);
             return result;
         }
 
@@ -985,9 +990,9 @@ namespace DalraRio.Library
             DataColumn[] arrayDataColumn = new DataColumn[arrayPropertyInfo.Length];
             for (int i = 0; i < arrayPropertyInfo.Length; i++)
             {
-                // Nullable property types are passed straight to DataColumn, which does not accept
-                // Nullable<T>.
-                arrayDataColumn[i] = new DataColumn(arrayPropertyInfo[i].Name, arrayPropertyInfo[i].PropertyType);
+                // Nullable property types are replaced by their underlying type, since DataColumn
+                // does not accept Nullable<T>.
+                arrayDataColumn[i] = new DataColumn(arrayPropertyInfo[i].Name, Nullable.GetUnderlyingType(arrayPropertyInfo[i].PropertyType) ?? arrayPropertyInfo[i].PropertyType);
             }
             dt.Columns.AddRange(arrayDataColumn);
             foreach (T item in list)
@@ -998,7 +1003,7 @@ namespace DalraRio.Library
                 {
                     // Values are placed by position, so item property order must match the column
                     // order.
-                    dtRow[i] = arrayPropertyInfoValues[i].GetValue(item, null);
+                    dtRow[i] = arrayPropertyInfoValues[i].GetValue(item, null) ?? DBNull.Value;
                 }
                 dt.Rows.Add(dtRow);
             }

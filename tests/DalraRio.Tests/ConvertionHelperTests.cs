@@ -16,6 +16,7 @@ namespace DalraRio.Tests
             Assert.Equal("  $ veintiun mil trescientos veintiuno con 0/100 ----------------", NumberToLetters(21321m, 2, "$", true, true));
             Assert.Equal("DOS MILLONES  QUINIENTOS CON 7/100", NumberToLetters(2000500.07m, 0, "", false, false));
             Assert.Equal("CIENTO UN MIL CON 0/100", NumberToLetters(101000m, null, null, null, null));
+            Assert.Equal("MENOS DOCE CON 50/100", NumberToLetters(-12.5m, null, null, null, null));
         }
 
         [Theory]
@@ -28,6 +29,7 @@ namespace DalraRio.Tests
         [InlineData("a,b.c-d e!", FormaAplicar.SoloQuitaCaracteresEspeciales, "abc-d e")]
         [InlineData("a\tb~", FormaAplicar.SoloQuitaCaracteresDeControl, "ab~")]
         [InlineData("Niño <x>_", FormaAplicar.ParaElControladorFiscal, "Nio x")]
+        [InlineData("Canción Ávila", FormaAplicar.ParaElControladorFiscal, "Cancion Avila")]
         public void QuitaCaracteres_AppliesEachForm(string text, FormaAplicar forma, string expected)
         {
             Assert.Equal(expected, QuitaCaracteres(text, forma, "-", "/"));
@@ -64,7 +66,7 @@ namespace DalraRio.Tests
                 Assert.Equal(3.25m, GetDecimal25Value(3.10m));
                 Assert.Equal(4m, GetDecimal25Value(3.80m));
                 Assert.Equal(1234.56m, ConvertToDecimalNew("1.234,56"));
-                Assert.Equal(0m, ConvertToDecimalNew("-5"));
+                Assert.Equal(-5m, ConvertToDecimalNew("-5"));
                 Assert.Equal("'1', '2'", ConvertIntToText(new List<int> { 1, 2 }));
                 Assert.Equal(new List<string> { "a", "b" }, ConvertTextToList(ConvertListToText(new List<string> { "a", "b" })));
             }
