@@ -1129,10 +1129,10 @@ namespace DalraRio.Market.Entities
 						result = 1700;
 						break;
 					default:
-						// Outside 2015 to 2022 the base is year * 9 instead, e.g. 2023 gives 18207
-						// + month and 2014 gives 18126 + month. These do not line up with the
-						// table above, so keys only order correctly within the listed years.
-						result = iFechaADepositarAnio * 9;
+						// Outside 2015 to 2022 the base is year * 100 instead, e.g. 2023 gives 202300
+						// + month and 2014 gives 201400 + month. Years after 2022 sort after the
+						// table and among themselves; years before 2015 do not line up with it.
+						result = iFechaADepositarAnio * 100;
 						break;
 				}
 
