@@ -3,7 +3,7 @@ using System;
 namespace DalraRio.Market.Entities.MercadoPago
 {
     /// <summary>
-    /// Payment record. All amount fields are long integers, and dates are DateTimeOffset, which
+    /// Payment record. All amount fields are decimals, and dates are DateTimeOffset, which
     /// keeps the offset.
     /// </summary>
     public class Payment
@@ -12,11 +12,11 @@ namespace DalraRio.Market.Entities.MercadoPago
 
         public DateTimeOffset DateCreated { get; set; }
 
-        public DateTimeOffset DateApproved { get; set; }
+        public DateTimeOffset? DateApproved { get; set; }
 
         public DateTimeOffset DateLastUpdated { get; set; }
 
-        public DateTimeOffset MoneyReleaseDate { get; set; }
+        public DateTimeOffset? MoneyReleaseDate { get; set; }
 
         public string PaymentMethodId { get; set; }
 
@@ -45,19 +45,19 @@ namespace DalraRio.Market.Entities.MercadoPago
         public AdditionalInfo AdditionalInfo { get; set; }
 
         /// <summary>
-        /// long
+        /// decimal
         /// </summary>
-        public long TransactionAmount { get; set; }
+        public decimal TransactionAmount { get; set; }
 
         /// <summary>
-        /// long
+        /// decimal
         /// </summary>
-        public long TransactionAmountRefunded { get; set; }
+        public decimal TransactionAmountRefunded { get; set; }
 
         /// <summary>
-        /// long
+        /// decimal
         /// </summary>
-        public long CouponAmount { get; set; }
+        public decimal CouponAmount { get; set; }
 
         /// <summary>
         /// TransactionDetails

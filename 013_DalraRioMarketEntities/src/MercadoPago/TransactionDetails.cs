@@ -1,28 +1,28 @@
 namespace DalraRio.Market.Entities.MercadoPago
 {
     /// <summary>
-    /// Amount breakdown of a payment. Like the amounts on Payment, every value is a long integer.
+    /// Amount breakdown of a payment. Like the amounts on Payment, every value is a decimal.
     /// </summary>
     public class TransactionDetails
     {
         /// <summary>
-        /// long
+        /// decimal
         /// </summary>
-        public long NetReceivedAmount { get; set; }
+        public decimal NetReceivedAmount { get; set; }
 
         /// <summary>
-        /// long
+        /// decimal
         /// </summary>
-        public long TotalPaidAmount { get; set; }
+        public decimal TotalPaidAmount { get; set; }
 
         /// <summary>
-        /// long
+        /// decimal
         /// </summary>
-        public long OverpaidAmount { get; set; }
+        public decimal OverpaidAmount { get; set; }
 
         /// <summary>
-        /// long
+        /// decimal
         /// </summary>
-        public long InstallmentAmount { get; set; }
+        public decimal InstallmentAmount { get; set; }
     }
 }
