@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 namespace DalraRio.Market.Entities
 {
@@ -25,10 +26,10 @@ namespace DalraRio.Market.Entities
         /// </summary>
         public string ScriptToString { get { return _Script.Replace("\r\n", "<br>").Replace("\t", "&nbsp;&nbsp;&nbsp;"); } }
         /// <summary>
-        /// Replaces every occurrence of the uppercase text "GO" with ";" so the batch can run as
+        /// Replaces each uppercase "GO" that stands alone on its line with ";" so the batch can run as
         /// one command. The match is case-sensitive.
         /// </summary>
-        public string ScriptToExecute { get { return _Script.Replace("GO", ";"); } }
+        public string ScriptToExecute { get { return Regex.Replace(_Script, @"^[ \t]*GO[ \t]*(?=\r?$)", ";", RegexOptions.Multiline); } }
         public DateTime FechaAlta { get { return _FechaAlta; } set { _FechaAlta = value; } }
         public Guid GuidUsuarioAlta { get { return _GuidUsuarioAlta; } set { _GuidUsuarioAlta = value; } }
         public string UsuarioAlta { get { return _UsuarioAlta; } set { _UsuarioAlta = value; } }
