@@ -56,23 +56,14 @@ namespace DalraRio.Market.Model
 
         /// <summary>
         /// Returns the active movement with the highest Secuencia for this company and cash
-        /// register. When there is none, First throws and a new, empty entity is returned instead
-        /// of null.
+        /// register. When there is none, a new, empty entity is returned instead of null.
         /// </summary>
         public static Cajas_Ingresos_Egresos GetLast(MarketEntities db, Guid GuidEmpresa, Guid GuidCaja)
         {
-            try
-            {
-                // Inactive movements are skipped, so a soft-deleted movement is never treated as
-                // the last one.
-                return db.Cajas_Ingresos_Egresos.Where(p => p.Activo && p.GuidEmpresa.Equals(GuidEmpresa) && p.GuidCaja.Equals(GuidCaja)).OrderByDescending(p => p.Secuencia).First();
-            }
-            catch
-            {
-                // Callers get a non-null object even when there is no movement, and any other
-                // error on the query is also turned into this empty entity.
-                return new Cajas_Ingresos_Egresos();
-            }
+            // Inactive movements are skipped, so a soft-deleted movement is never treated as
+            // the last one. Callers get a non-null object even when there is no movement.
+            return db.Cajas_Ingresos_Egresos.Where(p => p.Activo && p.GuidEmpresa.Equals(GuidEmpresa) && p.GuidCaja.Equals(GuidCaja)).OrderByDescending(p => p.Secuencia).FirstOrDefault()
+                ?? new Cajas_Ingresos_Egresos();
         }
 
         public static decimal GetLastSaldo(Guid GuidEmpresa, Guid GuidCaja)
@@ -90,16 +81,8 @@ namespace DalraRio.Market.Model
         /// </summary>
         public static decimal GetLastSaldo(MarketEntities db, Guid GuidEmpresa, Guid GuidCaja)
         {
-            try
-            {
-                // GetLast already catches its own errors, so this catch only covers reading
-                // SaldoEfectivo. It falls back to 0.
-                return GetLast(db, GuidEmpresa, GuidCaja).SaldoEfectivo;
-            }
-            catch
-            {
-                return 0;
-            }
+            // Errors on the query reach the caller.
+            return GetLast(db, GuidEmpresa, GuidCaja).SaldoEfectivo;
         }
 
         public static bool Exists(Guid Guid)
