@@ -84,9 +84,9 @@ namespace DalraRio.Market.Model
         /// <returns>Colección de entidades <Comprobantes_Condiciones_Pagos>.</returns>
         public static List<Comprobantes_Condiciones_Pagos> ListAll(MarketEntities db, System.Guid GuidEmpresa, int IdSubDiarioTipo)
         {
-            // This filter has no Activo condition, so soft-deleted payment conditions of the
-            // company and sub-journal type are listed alongside active ones.
-            return db.Comprobantes_Condiciones_Pagos.Where(p => p.GuidEmpresa.Equals(GuidEmpresa) && p.IdSubDiarioTipo.Equals(IdSubDiarioTipo)).ToList();
+            // Only active payment conditions of the company and sub-journal type are listed, so
+            // soft-deleted ones are left out.
+            return db.Comprobantes_Condiciones_Pagos.Where(p => p.GuidEmpresa.Equals(GuidEmpresa) && p.IdSubDiarioTipo.Equals(IdSubDiarioTipo) && p.Activo == true).ToList();
         }
 
         /// <summary>
