@@ -447,7 +447,15 @@ namespace DalraRio.Market.Model
         {
             // Convert builds a new, detached entity, so the Modify overload it calls must attach
             // it and marks every column as modified.
-            return Modify(Convert(ComprobantesDeudor), GuidUsuario);
+            Comprobantes_Deudores Comprobante = Convert(ComprobantesDeudor);
+            Comprobantes_Deudores Actual = Find(Comprobante.Guid);
+            if (Actual != null)
+            {
+                Comprobante.GuidEncuesta = Actual.GuidEncuesta;
+                Comprobante.IdExpedicionEstado = Actual.IdExpedicionEstado;
+                Comprobante.NroPedido = Actual.NroPedido;
+            }
+            return Modify(Comprobante, GuidUsuario);
         }
         public static Guid Modify(Comprobantes_Deudores ComprobantesDeudor, Guid GuidUsuario)
         {
