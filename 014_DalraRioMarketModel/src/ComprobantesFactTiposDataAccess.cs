@@ -125,7 +125,8 @@ namespace DalraRio.Market.Model
         }
 
         /// <summary>
-        /// An empty or null Letra turns the letter filter off, so every letter is returned.
+        /// An empty or null Letra turns the letter filter off, so every letter is returned. Types of
+        /// the company with no branch are listed for every branch.
         /// </summary>
         public static List<Comprobantes_Fact_Tipos> ListFiscalAll(MarketEntities db, Guid GuidEmpresa, Guid GuidSucursal, string Letra = "")
         {
@@ -133,7 +134,7 @@ namespace DalraRio.Market.Model
                 .Where(p => p.Activo 
                     && !String.IsNullOrEmpty(p.DescFiscal)
                     && (String.IsNullOrEmpty(Letra) || p.Letra == Letra)
-                    && (p.GuidSucursal == GuidSucursal || p.GuidEmpresa.Equals(GuidEmpresa))
+                    && p.GuidEmpresa.Equals(GuidEmpresa) && (p.GuidSucursal == null || p.GuidSucursal == GuidSucursal)
                     ).ToList();
         }
 
