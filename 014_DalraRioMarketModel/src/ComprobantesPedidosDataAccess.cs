@@ -84,7 +84,7 @@ namespace DalraRio.Market.Model
         {
             return db.Comprobantes_Pedidos
                 .Where(p => p.GuidSucursal.Equals(GuidSucursal) && p.IdEstado==2
-                    && (SyncFechaModif==null || p.FechaAlta > SyncFechaModif)
+                    && (SyncFechaModif==null || p.FechaModif > SyncFechaModif)
                     )
                 .OrderBy(p=>p.FechaAlta)
                 .ToList();
