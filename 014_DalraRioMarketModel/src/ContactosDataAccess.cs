@@ -82,9 +82,9 @@ namespace DalraRio.Market.Model
         /// <returns>Retorna un ContactoEnt con el Guid de la Entidad solicitado.</returns>
         public static ContactoEnt FindEnt(Guid GuidEntidad)
         {
-           // When the entity has no contact, FindByEntidad returns null and Convert then reads a
-           // member of null.
-           return Convert(FindByEntidad(GuidEntidad));
+           // When the entity has no contact, FindByEntidad returns null and null is returned.
+           var contacto = FindByEntidad(GuidEntidad);
+           return contacto == null ? null : Convert(contacto);
         }
 
         /// <summary>
