@@ -105,8 +105,8 @@ namespace DalraRio.Market.Model
         }
 
         /// <summary>
-        /// Only attaches the record to the context: no audit fields are set and the state is not
-        /// marked Modified, so property values set before the call are not written by SaveChanges.
+        /// Attaches the record to the context and marks it Modified, so property values set before
+        /// the call are written by SaveChanges. No audit fields are set.
         /// An attach failure, such as the same key already tracked, is swallowed.
         /// </summary>
         public static System.Guid Modify(MarketEntities db, Contactos_Sectores_Rel ContactosSectoresRel, System.Guid GuidUsuario)
@@ -114,6 +114,7 @@ namespace DalraRio.Market.Model
             try
             {
                 db.Contactos_Sectores_Rel.Attach(ContactosSectoresRel);
+                db.Entry(ContactosSectoresRel).State = EntityState.Modified;
             }
             catch (Exception exc)
             {
@@ -160,6 +161,7 @@ namespace DalraRio.Market.Model
             using (var db = new MarketEntities())
             {
                 db.Database.CommandTimeout = 1800;
+                db.Contactos_Sectores_Rel.Attach(Contactos_Sectores_Rel);
                 Delete(db, Contactos_Sectores_Rel, GuidUsuario);
                 db.SaveChanges();
             }
