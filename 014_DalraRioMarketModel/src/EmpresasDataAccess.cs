@@ -236,6 +236,7 @@ namespace DalraRio.Market.Model
             using (var db = new MarketEntities())
             {
                 db.Database.CommandTimeout = 1800;
+                db.Empresas.Attach(Empresa);
                 Delete(db, Empresa, GuidUsuario);
                 db.SaveChanges();
             }
