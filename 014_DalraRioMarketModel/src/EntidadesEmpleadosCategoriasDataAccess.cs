@@ -226,8 +226,8 @@ namespace DalraRio.Market.Model
         }
 
         /// <summary>
-        /// Copies only the key, company, category, employee, percentage and time; item, active flag
-        /// and audit fields are left at their defaults. Keeping the Guid means a Save of the copy
+        /// Copies the key, company, category, employee, item, percentage, time, active flag and
+        /// audit fields. Keeping the Guid means a Save of the copy
         /// updates the source row.
         /// </summary>
         public static Entidades_Empleados_Categorias Copy(Entidades_Empleados_Categorias comision)
@@ -238,8 +238,16 @@ namespace DalraRio.Market.Model
                  GuidEmpresa = comision.GuidEmpresa,
                  GuidCategoria = comision.GuidCategoria,
                  GuidEmpleado = comision.GuidEmpleado,
+                 GuidItem = comision.GuidItem,
                  PorcComision = comision.PorcComision,
-                 TiempoAtencion = comision.TiempoAtencion                 
+                 TiempoAtencion = comision.TiempoAtencion,
+                 Activo = comision.Activo,
+                 GuidUsuarioAlta = comision.GuidUsuarioAlta,
+                 FechaAlta = comision.FechaAlta,
+                 GuidUsuarioModif = comision.GuidUsuarioModif,
+                 FechaModif = comision.FechaModif,
+                 GuidUsuarioBaja = comision.GuidUsuarioBaja,
+                 FechaBaja = comision.FechaBaja
             };
         }
 
