@@ -123,11 +123,10 @@ namespace DalraRio.Market.Model
                 // Create(db, ...) only adds the entity to the context; nothing reaches the
                 // database until this SaveChanges.
                 db.SaveChanges();
+                entidades_Proveedores_TiposId = EntidadesProveedoresTipo.Id;
             }
 
-            // This value was read before SaveChanges, so if the database generates Id it is still
-            // the value the caller passed in, often 0, and the saved key must be read from the
-            // entity afterwards.
+            // This value is read from the entity after SaveChanges, so it holds the saved key.
             return entidades_Proveedores_TiposId;
         }
         /// <summary>
@@ -209,6 +208,7 @@ namespace DalraRio.Market.Model
                 db.Database.CommandTimeout = 1800;
                 entidades_Proveedores_TiposId = Save(db, EntidadesProveedoresTipo, GuidUsuario);
                 db.SaveChanges();
+                entidades_Proveedores_TiposId = EntidadesProveedoresTipo.Id;
             }
 
             return entidades_Proveedores_TiposId;
