@@ -1,6 +1,7 @@
 using DalraRio.Market.Entities;
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 
 namespace DalraRio.Market.Model
@@ -150,12 +151,12 @@ namespace DalraRio.Market.Model
 
         /// <summary>
         /// Attach throws when an entity with the same key is already tracked. That error is
-        /// swallowed, and the tracked copy is then left as it was. No state is forced to Modified
-        /// here, so only changes made after Attach are saved.
+        /// swallowed, and the tracked copy is then left as it was. Otherwise the entry is marked
+        /// Modified, so values set before the call are saved too.
         /// </summary>
         public static Guid Modify(MarketEntities db, Items_Depositos ItemsDeposito, Guid GuidUsuario)
         {
-            try { db.Items_Depositos.Attach(ItemsDeposito); }
+            try { db.Items_Depositos.Attach(ItemsDeposito); db.Entry(ItemsDeposito).State = EntityState.Modified; }
             catch { }
 
             ItemsDeposito.GuidUsuarioModif = GuidUsuario;
@@ -200,6 +201,7 @@ namespace DalraRio.Market.Model
             using (MarketEntities db = new MarketEntities())
             {
                 db.Database.CommandTimeout = 1800;
+                db.Items_Depositos.Attach(Items_Deposito);
                 Delete(db, Items_Deposito, GuidUsuario);
                 db.SaveChanges();
             }
