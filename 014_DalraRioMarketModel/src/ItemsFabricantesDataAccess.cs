@@ -175,6 +175,7 @@ namespace DalraRio.Market.Model
             using (MarketEntities db = new MarketEntities())
             {
                 db.Database.CommandTimeout = 1800;
+                db.Items_Fabricantes.Attach(Items_Fabricante);
                 Delete(db, Items_Fabricante, GuidUsuario);
                 db.SaveChanges();
             }
