@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Data.Entity;
 using DalraRio.Market;
 using DalraRio.Market.Entities;
 
@@ -98,7 +99,7 @@ namespace DalraRio.Market.Model
 
                 db.SaveChanges();
 
-                return iIdLocalidad;
+                return Localidad.Id;
             }
         }
 
@@ -128,14 +129,15 @@ namespace DalraRio.Market.Model
         }
 
         /// <summary>
-        /// Only attaches the entity, without marking it Modified, so SaveChanges on the same
-        /// context writes none of its changed values.
+        /// Attaches the entity and marks it Modified, so SaveChanges on the same
+        /// context writes its values.
         /// </summary>
         public static Int32 Modify(MarketEntities db, Localidades Localidad, Guid GuidUsuario)
         {
             try
             {
                 db.Localidades.Attach(Localidad);
+                db.Entry(Localidad).State = EntityState.Modified;
             }
             catch { }
 
