@@ -84,6 +84,8 @@ namespace DalraRio.Market.Model
 
                 db.SaveChanges();
 
+                iIdMenuEvento = MenuEvento.Id;
+
                 return iIdMenuEvento;
             }
         }
