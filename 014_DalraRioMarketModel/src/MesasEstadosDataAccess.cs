@@ -82,7 +82,7 @@ namespace DalraRio.Market.Model
                 db.Database.CommandTimeout = 1800;
                 int result = Create(db, MesasEstado, GuidUsuario);
                 db.SaveChanges();
-                return result;
+                return MesasEstado.Id;
             }
         }
         /// <summary>
@@ -151,7 +151,7 @@ namespace DalraRio.Market.Model
                 db.Database.CommandTimeout = 1800;
                 int result = Save(db, MesasEstado, GuidUsuario);
                 db.SaveChanges();
-                return result;
+                return MesasEstado.Id;
             }
         }
         public static int Save(MarketEntities db, Mesas_Estados MesasEstado, Guid GuidUsuario)
