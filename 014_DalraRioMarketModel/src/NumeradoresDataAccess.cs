@@ -10,6 +10,8 @@ namespace DalraRio.Market.Model
     /// </summary>
     public class NumeradoresDataAccess
     {
+        private static readonly object NextValueLock = new object();
+
         #region Find
         public static Numeradores Find(Guid Guid)
         {
@@ -104,16 +106,19 @@ namespace DalraRio.Market.Model
         public static int GetNextValue(Guid GuidEmpresa, string Clave, Guid GuidUsuario)
         {
             int iReturn = 0;
-            using (MarketEntities db = new MarketEntities())
+            lock (NextValueLock)
             {
-                Numeradores Numerador = Find(db, GuidEmpresa, Clave);
-                if (Numerador != null)
+                using (MarketEntities db = new MarketEntities())
                 {
-                    iReturn = GetNextValue(db, Numerador, GuidUsuario);
+                    Numeradores Numerador = Find(db, GuidEmpresa, Clave);
+                    if (Numerador != null)
+                    {
+                        iReturn = GetNextValue(db, Numerador, GuidUsuario);
+                    }
+                    // SaveChanges runs even when no sequence was found; nothing is tracked then, so
+                    // nothing is written and 0 is returned.
+                    db.SaveChanges();
                 }
-                // SaveChanges runs even when no sequence was found; nothing is tracked then, so
-                // nothing is written and 0 is returned.
-                db.SaveChanges();
             }
             return iReturn;
         }
