@@ -90,8 +90,8 @@ namespace DalraRio.Market.Model
 
         #region Create
         /// <summary>
-        /// The returned Id is read before SaveChanges runs, so a store-generated key may not be
-        /// filled in yet at that point.
+        /// The returned Id is read after SaveChanges runs, so a store-generated key is already
+        /// filled in at that point.
         /// </summary>
         public static int Create(Parametros Parametro, Guid GuidUsuario)
         {
@@ -99,8 +99,9 @@ namespace DalraRio.Market.Model
             using (MarketEntities db = new MarketEntities())
             {
                 db.Database.CommandTimeout = 1800;
-                Id = Create(db, Parametro, GuidUsuario);
+                Create(db, Parametro, GuidUsuario);
                 db.SaveChanges();
+                Id = Parametro.Id;
             }
             return Id;
         }
@@ -191,8 +192,9 @@ namespace DalraRio.Market.Model
             using (MarketEntities db = new MarketEntities())
             {
                 db.Database.CommandTimeout = 1800;
-                Id = Save(db, Parametro, GuidUsuario);
+                Save(db, Parametro, GuidUsuario);
                 db.SaveChanges();
+                Id = Parametro.Id;
             }
             return Id;
         }
