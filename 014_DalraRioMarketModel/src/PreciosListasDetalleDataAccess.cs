@@ -61,10 +61,10 @@ namespace DalraRio.Market.Model
 
         public static PreciosListasDetalleEnt FindEnt(MarketEntities db, Guid GuidPreciosLista, Guid GuidItem)
         {
-            // Ignores the passed context and opens a new one through Find(GuidPreciosLista,
-            // GuidItem); the returned entity is not tracked by db. Only active lines are matched,
-            // and when none exists Convert receives null and fails reading its fields.
-            return Convert(Find(GuidPreciosLista, GuidItem));
+            // Uses the passed context through Find(db, GuidPreciosLista, GuidItem). Only active
+            // lines are matched, and when none exists null is returned.
+            Precios_Listas_Detalle registro = Find(db, GuidPreciosLista, GuidItem);
+            return registro != null ? Convert(registro) : null;
         }
 
         public static bool Exists(Guid Guid)
@@ -270,9 +270,11 @@ namespace DalraRio.Market.Model
             // Any edit clears FechaEnvio, so the line shows up again in ListAllEnt with
             // bShippingPending and is sent to the web shops once more.
             PreciosListasDetalle.FechaEnvio = null;
-            // Marking the whole entry Modified writes every column, so fields left unset on a
-            // detached object overwrite the stored values.
+            // Marking the whole entry Modified writes every column except the creation audit
+            // fields, so other fields left unset on a detached object overwrite the stored values.
             db.Entry(PreciosListasDetalle).State = System.Data.Entity.EntityState.Modified;
+            db.Entry(PreciosListasDetalle).Property(p => p.FechaAlta).IsModified = false;
+            db.Entry(PreciosListasDetalle).Property(p => p.GuidUsuarioAlta).IsModified = false;
             return PreciosListasDetalle.Guid;
         }
 
@@ -293,12 +295,16 @@ namespace DalraRio.Market.Model
                         Delete(PreciosListasDetalleEnt.Guid, GuidUsuario);
                     else
                     {
-                        // Assumes the line exists; when Find returns null, reading Porcentaje
-                        // fails.
+                        // When Find returns null, the line is inserted with its Guid.
                         Precios_Listas_Detalle registro = Find(db, PreciosListasDetalleEnt.Guid);
                         // Only changes to Porcentaje or PrecioVta are saved; when both match,
                         // nothing is written and FechaEnvio stays as it was.
-                        if (registro.Porcentaje != PreciosListasDetalleEnt.Porcentaje ||
+                        if (registro == null)
+                        {
+                            Create(db, Convert(PreciosListasDetalleEnt), GuidUsuario);
+                            db.SaveChanges();
+                        }
+                        else if (registro.Porcentaje != PreciosListasDetalleEnt.Porcentaje ||
                             registro.PrecioVta != PreciosListasDetalleEnt.PrecioVta)
                         {
                             registro.Porcentaje = PreciosListasDetalleEnt.Porcentaje;
