@@ -96,7 +96,14 @@ namespace DalraRio.Market.Model
         public static int Modify(MarketEntities db, Provincias Provincia, System.Guid GuidUsuario)
         {
 			try{ 
-                db.Provincias.Attach(Provincia);
+                var tracked = db.Provincias.Local.FirstOrDefault(p => p.Id == Provincia.Id);
+                if (tracked != null && !ReferenceEquals(tracked, Provincia))
+                {
+                    db.Entry(tracked).CurrentValues.SetValues(Provincia);
+                    Provincia = tracked;
+                }
+                else
+                    db.Provincias.Attach(Provincia);
                 // Marking the entity Modified makes the update write every column, not just the
                 // changed ones.
                 db.Entry(Provincia).State = System.Data.Entity.EntityState.Modified;
