@@ -71,15 +71,16 @@ namespace DalraRio.Market.Model
             int Id;
             using (MarketEntities db = new MarketEntities()) {
                 db.Database.CommandTimeout = 1800;
-                Id = ReportesCamposDataAccess.Create(db, ReportesCampo, GuidUsuario);
+                ReportesCamposDataAccess.Create(db, ReportesCampo, GuidUsuario);
                 db.SaveChanges();
+                Id = ReportesCampo.Id;
             }
             return Id;
         }
 
         /// <summary>
         /// The returned Id is read before SaveChanges, so a key that the database generates is not
-        /// yet filled in here. The standalone overload returns this same early value.
+        /// yet filled in here. The standalone overload reads the Id again after saving.
         /// </summary>
         public static int Create(MarketEntities db, Reportes_Campos ReportesCampo, Guid GuidUsuario)
         {
@@ -130,8 +131,9 @@ namespace DalraRio.Market.Model
             int Id;
             using (MarketEntities db = new MarketEntities()) {
                 db.Database.CommandTimeout = 1800;
-                Id = ReportesCamposDataAccess.Save(db, ReportesCampo, GuidUsuario);
+                ReportesCamposDataAccess.Save(db, ReportesCampo, GuidUsuario);
                 db.SaveChanges();
+                Id = ReportesCampo.Id;
             }
             return Id;
         }
