@@ -64,6 +64,7 @@ namespace DalraRio.Market.Model
                 db.Database.CommandTimeout = 1800;
                 Id = ReportesDataAccess.Create(db, Reporte, GuidUsuario);
                 db.SaveChanges();
+                Id = Reporte.Id;
             }
             return Id;
         }
@@ -109,6 +110,7 @@ namespace DalraRio.Market.Model
                 db.Database.CommandTimeout = 1800;
                 Id = ReportesDataAccess.Save(db, Reporte, GuidUsuario);
                 db.SaveChanges();
+                Id = Reporte.Id;
             }
             return Id;
         }
@@ -145,9 +147,8 @@ namespace DalraRio.Market.Model
         }
         public static void Delete(MarketEntities db, Reportes Reporte, Guid GuidUsuario)
         {
-            // The entity is only marked Modified and no flag is changed, so saving after this call
-            // rewrites the row unchanged instead of removing it.
-            db.Entry(Reporte).State = System.Data.Entity.EntityState.Modified;
+            // The entity is marked Deleted, so saving after this call removes the row.
+            db.Entry(Reporte).State = System.Data.Entity.EntityState.Deleted;
         }
     }
 }
