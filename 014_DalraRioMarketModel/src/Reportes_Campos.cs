@@ -12,9 +12,9 @@ namespace DalraRio.Market.Model
         /// </summary>
         public string CampoGrupo
         {
-            // Throws when IdCampoGrupo is null, because Value is read with no check. An int with
+            // Returns an empty string when IdCampoGrupo is null. An int with
             // no matching ReporteCampoGrupo member yields its number as text, for example "7".
-            get { return ((DalraRio.Market.Entities.ReporteCampoGrupo)IdCampoGrupo.Value).ToString(); }
+            get { return IdCampoGrupo.HasValue ? ((DalraRio.Market.Entities.ReporteCampoGrupo)IdCampoGrupo.Value).ToString() : string.Empty; }
         }
 
         /// <summary>
