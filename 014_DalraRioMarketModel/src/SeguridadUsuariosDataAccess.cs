@@ -227,6 +227,8 @@ namespace DalraRio.Market.Model
 
         public static UsuarioEnt Convert(Seguridad_Usuarios item)
         {
+            if (item == null)
+                return null;
             UsuarioEnt usuario = new UsuarioEnt();
             usuario.Guid = item.Guid;
             usuario.Nombre = item.Nombre;
