@@ -212,7 +212,7 @@ namespace DalraRio.Market.Model
 
         public static void Delete(MarketEntities db, Guid GuidUser, Guid GuidRol, Guid GuidUsuario)
         {
-            List<Seguridad_Usuarios_Roles> items = ListAll(GuidUser, GuidRol);
+            List<Seguridad_Usuarios_Roles> items = ListAll(db, GuidUser, GuidRol);
             foreach (Seguridad_Usuarios_Roles item in items)
             {
                 Delete(db, item, GuidUsuario);
