@@ -18,10 +18,10 @@ namespace DalraRio.Market.Model
 
         /// <summary>
         /// Returns only the first branch of the company. FirstOrDefault yields null when there is
-        /// none, and Convert then dereferences it, so an empty company throws.
+        /// none, so an empty company returns null.
         /// </summary>
         public static SucursalEnt GetByEmpresa(Guid GuidEmpresa) { using (MarketEntities db = new MarketEntities()) { db.Database.CommandTimeout = 1800; return GetByEmpresa(db, GuidEmpresa); } }
-        public static SucursalEnt GetByEmpresa(MarketEntities db, Guid GuidEmpresa) { return Convert(db.Sucursales.Where(p => p.GuidEmpresa.Equals(GuidEmpresa)).FirstOrDefault());}
+        public static SucursalEnt GetByEmpresa(MarketEntities db, Guid GuidEmpresa) { Sucursales item = db.Sucursales.Where(p => p.GuidEmpresa.Equals(GuidEmpresa)).FirstOrDefault(); return item == null ? null : Convert(item); }
 
         public static bool Exists(Guid Guid) { using (MarketEntities db = new MarketEntities()) { db.Database.CommandTimeout = 1800; return Exists(db, Guid); } }
         /// <summary>
@@ -65,13 +65,17 @@ namespace DalraRio.Market.Model
         public static Guid Modify(Sucursales Sucursal, Guid GuidUsuario) { using (MarketEntities db = new MarketEntities()) { db.Database.CommandTimeout = 1800; Modify(db, Sucursal, GuidUsuario); db.SaveChanges(); return Sucursal.Guid; } }
         public static Guid Modify(MarketEntities db, Sucursales Sucursal, Guid GuidUsuario)
         {
-            // Attach throws when the entity is already tracked by this context. The exception is
-            // swallowed so that entities loaded from this same db can be passed in.
-            try { db.Sucursales.Attach(Sucursal); }
-            catch { }
+            // The tracked instance for this key receives the passed values, so changed fields are
+            // saved whether the entity was loaded from this same db or comes in detached.
+            Sucursales Tracked = Find(db, Sucursal.Guid);
+            if (Tracked != null) { db.Entry(Tracked).CurrentValues.SetValues(Sucursal); Sucursal = Tracked; }
+            else
+            {
+                try { db.Sucursales.Attach(Sucursal); }
+                catch { }
+            }
 
-            // The entry is not marked Modified here. After a fresh Attach, only these audit
-            // properties are saved, and other changed fields are left out.
+            // The audit properties are set on the tracked instance.
             Sucursal.GuidUsuarioModif = GuidUsuario;
             Sucursal.FechaModif = MarketDateTimeDataAccess.GetServerTime(db);
 
@@ -90,7 +94,7 @@ namespace DalraRio.Market.Model
         }
 
         public static void Delete(Guid Guid, Guid GuidUsuario) { using (MarketEntities db = new MarketEntities()) { db.Database.CommandTimeout = 1800; Delete(db, Guid, GuidUsuario); db.SaveChanges(); } }
-        public static void Delete(Sucursales Sucursal, Guid GuidUsuario) { using (MarketEntities db = new MarketEntities()) { db.Database.CommandTimeout = 1800; Delete(db, Sucursal, GuidUsuario); db.SaveChanges(); } }
+        public static void Delete(Sucursales Sucursal, Guid GuidUsuario) { using (MarketEntities db = new MarketEntities()) { db.Database.CommandTimeout = 1800; db.Sucursales.Attach(Sucursal); Delete(db, Sucursal, GuidUsuario); db.SaveChanges(); } }
         /// <summary>
         /// Find returns null for an unknown Guid, which makes the next Delete throw a
         /// NullReferenceException.
