@@ -22,13 +22,13 @@ namespace DalraRio.Market.Model
             }
         }
         /// <summary>
-        /// Throws when Vistas_Campos is null, unlike Nombre and IdTipo.
+        /// Like Nombre and IdTipo, returns an empty value when no Vistas_Campos is linked.
         /// </summary>
         public string DisplayMember 
         { 
             get 
             {
-                return Vistas_Campos.DisplayMember;
+                return Vistas_Campos != null ? Vistas_Campos.DisplayMember : string.Empty;
             }
             set 
             {
@@ -43,14 +43,13 @@ namespace DalraRio.Market.Model
             {
                 if (Vistas_Campos == null) Vistas_Campos = new Vistas_Campos();
                 Vistas_Campos.IdTipo = value; 
-                // Tipo only changes through this setter, so it can fall out of step if the linked
-                // Vistas_Campos changes its IdTipo directly.
+                // Tipo reads IdTipo, so it stays in step with the linked Vistas_Campos.
                 _Tipo = (DalraRio.Market.Entities.TablaCampoTipo)value; 
             }
         }
         public DalraRio.Market.Entities.TablaCampoTipo Tipo 
         { 
-            get { return _Tipo; }
+            get { return (DalraRio.Market.Entities.TablaCampoTipo)IdTipo; }
         }
         public Nullable<int> ValorEntero 
         { 
