@@ -38,8 +38,7 @@ namespace DalraRio.Market.Model
             {
                 if (Vistas_Campos == null) Vistas_Campos = new Vistas_Campos();
                 Vistas_Campos.IdTipo = value; 
-                // Tipo is cached here and only changes through this setter, so if the linked
-                // Vistas_Campos changes its own IdTipo later, Tipo still holds the old value.
+                // Tipo reads IdTipo, so it stays in step with the linked Vistas_Campos.
                 _Tipo = (DalraRio.Market.Entities.TablaCampoTipo)value; 
             }
         }
@@ -51,12 +50,12 @@ namespace DalraRio.Market.Model
         }
         public DalraRio.Market.Entities.TablaCampoTipo Tipo 
         { 
-            get { return _Tipo; }
+            get { return (DalraRio.Market.Entities.TablaCampoTipo)IdTipo; }
         }
         public string DisplayMember 
         { 
-            // Unlike Nombre, this getter throws when Vistas_Campos is null.
-            get { return Vistas_Campos.DisplayMember; }
+            // Like Nombre, returns an empty string when no Vistas_Campos is linked.
+            get { return Vistas_Campos != null ? Vistas_Campos.DisplayMember : string.Empty; }
             set 
             {
                 if (Vistas_Campos == null) Vistas_Campos = new Vistas_Campos();
@@ -65,8 +64,8 @@ namespace DalraRio.Market.Model
         }
         public string Evento 
         { 
-            // Throws when Vistas_Campos is null.
-            get { return Vistas_Campos.Evento; }
+            // Like Nombre, returns an empty string when no Vistas_Campos is linked.
+            get { return Vistas_Campos != null ? Vistas_Campos.Evento : string.Empty; }
             set 
             {
                 if (Vistas_Campos == null) Vistas_Campos = new Vistas_Campos();
