@@ -202,7 +202,8 @@ namespace DalraRio.Security
             string sql = @"SELECT Guid, Nombre
                            FROM Seguridad_Usuarios 
                            WHERE UserName = '{0}' 
-                           AND Password = '{1}'";
+                           AND Password = '{1}'
+                           AND Activo = 1";
 
             var ds = DataAccessHelper.ExecuteCommandDataSet(String.Format(sql, EscapeSql(UserName), EscapeSql(Password)));
             try

@@ -32,11 +32,11 @@ namespace DalraRio.Tests
             UserResult user = SecurityBusiness.ValidateUser("ana", "clave");
             Assert.Equal((ana, "Ana Díaz", "ana@mail.com", "secreto"), (user.Guid, user.Nombre, user.EmailAddress, user.EmailPassword));
 
-            // wrong or injected password, inactive user; the token ignores Activo
+            // wrong or injected password, inactive user, also by token
             Assert.Equal(Guid.Empty, SecurityBusiness.ValidateUser("ana", "otra", ref nombre));
             Assert.Equal(Guid.Empty, SecurityBusiness.ValidateUser("ana", "' OR '1'='1", ref nombre, ref guidCaja));
             Assert.Equal(Guid.Empty, SecurityBusiness.ValidateUser("baja", "clave").Guid);
-            Assert.Equal(baja, SecurityBusiness.ValidateToken("baja", "clave"));
+            Assert.Equal(Guid.Empty, SecurityBusiness.ValidateToken("baja", "clave"));
             Assert.Equal(Guid.Empty, SecurityBusiness.ValidateToken("baja", "otra"));
 
             Assert.Equal(1, SecurityBusiness.UpdatePassword(ana, "nueva'clave"));
