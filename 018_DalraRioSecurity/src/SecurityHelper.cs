@@ -42,7 +42,7 @@ namespace DalraRio.Security
 
             try
             {
-                return Int32.Parse(dsResult.Tables[0].Rows[0][0].ToString()) > 0;
+                return dsResult.Tables[0].Rows.Count > 0;
             }
             catch
             {
