@@ -219,7 +219,7 @@ namespace DalraRio.ItemsLogic
 
                     result = UpdateStockFisico(ItemStock, Autenticacion.GuidUsuario);
 
-                    Guid validey = CreateStockAudit(ItemStock, Ajuste, GuidUsuario, idConcepto.Value, 1, guidComprobante, guidComprobanteDetalle, Observaciones);
+                    CreateStockAudit(ItemStock, Ajuste, GuidUsuario, idConcepto.Value, 1, guidComprobante, guidComprobanteDetalle, Observaciones);
 
                     UpdateRelaciones(Autenticacion, ItemStock, Ajuste, guidComprobante, guidComprobanteDetalle, GuidUsuario, Observaciones, idConcepto);
                 }
@@ -242,21 +242,21 @@ namespace DalraRio.ItemsLogic
 
                 foreach (Items_Composiciones composicion in ListCompositions)
                 {
-                    List<Items_Stocks> pedidosComposicion = ItemsStocksDataAccess.ListByItem(composicion.GuidItemComposicion);
+                    List<Items_Stocks> stocksComposicion = ItemsStocksDataAccess.ListByItem(composicion.GuidItemComposicion);
 
-                    if (pedidosComposicion.Count > 0)
+                    if (stocksComposicion.Count > 0)
                     {
-                        Items_Stocks pedi = pedidosComposicion[0];
+                        Items_Stocks stockComposicion = stocksComposicion[0];
                         decimal ajusteSub = Ajuste * composicion.Cantidad;
 
-                        pedi.StockActual += ajusteSub;
-                        var resultItePedido = UpdateStockFisico(pedi, Autenticacion.GuidUsuario);
+                        stockComposicion.StockActual += ajusteSub;
+                        var resultComposicion = UpdateStockFisico(stockComposicion, Autenticacion.GuidUsuario);
 
-                        Guid valideyPedi = CreateStockAudit(pedi, ajusteSub, GuidUsuario, idConcepto.Value, 1, guidComprobante, guidComprobanteDetalle, Observaciones);
+                        CreateStockAudit(stockComposicion, ajusteSub, GuidUsuario, idConcepto.Value, 1, guidComprobante, guidComprobanteDetalle, Observaciones);
 
-                        if (resultItePedido.HasErrores)
+                        if (resultComposicion.HasErrores)
                         {
-                            DalraRio.Logging.Logger.Write("UpdateStockFisico - Reseta", resultItePedido.StrErrores);
+                            DalraRio.Logging.Logger.Write("UpdateStockFisico - Reseta", resultComposicion.StrErrores);
                         }
                     }
                 }
@@ -285,7 +285,7 @@ namespace DalraRio.ItemsLogic
                     productoStock.StockActual += ajuste;
                     UpdateStockFisico(productoStock, Autenticacion.GuidUsuario);
 
-                    Guid validey = CreateStockAudit(productoStock, ajuste, GuidUsuario, idConcepto.Value, 1, guidComprobante, guidComprobanteDetalle, Observaciones);
+                    CreateStockAudit(productoStock, ajuste, GuidUsuario, idConcepto.Value, 1, guidComprobante, guidComprobanteDetalle, Observaciones);
                 }
             }
         }
