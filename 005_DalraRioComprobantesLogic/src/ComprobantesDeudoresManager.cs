@@ -541,7 +541,7 @@ namespace DalraRio.Comprobantes.Logic
                         }
                         oNewEnt.MensajePedido = MensajePedido;
                         // A copy that reuses the delivery note gets a fixed dispatch status.
-                        oNewEnt.IdExpedicionEstado = 100;
+                        oNewEnt.IdExpedicionEstado = (int)ComprobantesDeudoresExpedicionEstados.PROVISORIO;
                         #endregion
                     }
 
@@ -589,37 +589,37 @@ namespace DalraRio.Comprobantes.Logic
 
             // The grouping codes at this level are not the same as the per-value codes used in the
             // mixed branch below.
-            if(IdValorTipoAgrupa == 1)
+            if(IdValorTipoAgrupa == (int)MedioPagoTipo.EFECTIVO)
             {
                 oPagos.TotalEfectivo += dImporteTotal;
                 oPagos.MedioPago = "EFECTIVO";
             }
-            else if (IdValorTipoAgrupa == 3)
+            else if (IdValorTipoAgrupa == (int)MedioPagoTipo.MERCADO_PAGO)
             {
                 oPagos.TotalMercadoPago += dImporteTotal;
                 oPagos.MedioPago = "MERCADO PAGO";
             }
-            else if (IdValorTipoAgrupa == 2)
+            else if (IdValorTipoAgrupa == (int)MedioPagoTipo.TARJETA)
             {
                 oPagos.TotalTarjetas += dImporteTotal;
                 oPagos.MedioPago = "TARJETA";
             }
-            else if (IdValorTipoAgrupa == 5)
+            else if (IdValorTipoAgrupa == (int)MedioPagoTipo.PEDIDOS_YA)
             {
                 oPagos.TotalPedidosYa += dImporteTotal;
                 oPagos.MedioPago = "PEDIDOS YA";
             }
-            else if (IdValorTipoAgrupa == 6)
+            else if (IdValorTipoAgrupa == (int)MedioPagoTipo.CUENTA_DNI)
             {
                 oPagos.TotalCuentaDNI += dImporteTotal;
                 oPagos.MedioPago = "CUENTA DNI";
             }
-            else if (IdValorTipoAgrupa == 8)
+            else if (IdValorTipoAgrupa == (int)MedioPagoTipo.VOUCHER)
             {
                 oPagos.TotalVoucher += dImporteTotal;
                 oPagos.MedioPago = "VOUCHER";
             }
-            else if(IdValorTipoAgrupa == 4)
+            else if(IdValorTipoAgrupa == (int)MedioPagoTipo.PAGOS_VARIOS)
             {
                 // In the mixed-payment case the passed-in total is ignored. Each stored value is
                 // added to its own method, and the label lists every method with its amount,
@@ -631,32 +631,32 @@ namespace DalraRio.Comprobantes.Logic
                 foreach (var valor in comprobantesValoresList)
                 {
                     decimal importe = valor.Importe.GetValueOrDefault() * (decimal)iSignoOperacion;
-                    if (valor.IdComprobValorTipoAgrupagor == 1)
+                    if (valor.IdComprobValorTipoAgrupagor == (int)ValoresTipoAgrupa.EFECTIVO)
                     {
                         oPagos.TotalEfectivo += importe;
                         oPagos.MedioPago += "EFECTIVO";
                     }
-                    else if (valor.IdComprobValorTipoAgrupagor == 9)
+                    else if (valor.IdComprobValorTipoAgrupagor == (int)ValoresTipoAgrupa.MERCADO_PAGO)
                     {
                         oPagos.TotalMercadoPago += importe;
                         oPagos.MedioPago += "MERCADO PAGO";
                     }
-                    else if (valor.IdComprobValorTipoAgrupagor == 5)
+                    else if (valor.IdComprobValorTipoAgrupagor == (int)ValoresTipoAgrupa.TARJETAS)
                     {
                         oPagos.TotalTarjetas += importe;
                         oPagos.MedioPago += "TARJETA";
                     }
-                    else if (valor.IdComprobValorTipoAgrupagor == 10)
+                    else if (valor.IdComprobValorTipoAgrupagor == (int)ValoresTipoAgrupa.PEDIDOS_YA)
                     {
                         oPagos.TotalPedidosYa += importe;
                         oPagos.MedioPago += "PEDIDOS YA";
                     }
-                    else if (valor.IdComprobValorTipoAgrupagor == 11)
+                    else if (valor.IdComprobValorTipoAgrupagor == (int)ValoresTipoAgrupa.CUENTA_DNI)
                     {
                         oPagos.TotalCuentaDNI += importe;
                         oPagos.MedioPago += "CUENTA DNI";
                     }
-                    else if (valor.IdComprobValorTipoAgrupagor == 12)
+                    else if (valor.IdComprobValorTipoAgrupagor == (int)ValoresTipoAgrupa.VOUCHER)
                     {
                         oPagos.TotalVoucher += importe;
                         oPagos.MedioPago += "VOUCHER";

@@ -83,7 +83,7 @@ namespace DalraRio.ItemsLogic
             }
         }
 
-        public static ResultEnt UpdateStockFisico(AutenticacionEnt Autenticacion, Guid GuidDeposito, Guid GuidItem, string NroPartida, decimal Ajuste, Guid? guidComprobante, Guid? guidComprobanteDetalle, Guid GuidUsuario, string Observaciones = "", int? idConcepto = 1, DateTime? fechaMovimiento = null, bool bActivarPartida = false, bool bCrearPartida = false, DateTime? fechaVtoPartida = null, decimal dCostoPartida = 0)
+        public static ResultEnt UpdateStockFisico(AutenticacionEnt Autenticacion, Guid GuidDeposito, Guid GuidItem, string NroPartida, decimal Ajuste, Guid? guidComprobante, Guid? guidComprobanteDetalle, Guid GuidUsuario, string Observaciones = "", int? idConcepto = (int)ItemsStocksAuditConcepto.VENTA, DateTime? fechaMovimiento = null, bool bActivarPartida = false, bool bCrearPartida = false, DateTime? fechaVtoPartida = null, decimal dCostoPartida = 0)
         {
 
             try
@@ -109,7 +109,7 @@ namespace DalraRio.ItemsLogic
 
 
 
-        public static ResultEnt UpdateStockFisico(AutenticacionEnt Autenticacion, Guid GuidDeposito, Guid GuidItemStock, decimal Ajuste, Guid? guidComprobante, Guid? guidComprobanteDetalle, Guid GuidUsuario, string Observaciones = "", int? idConcepto = 20, DateTime? fechaMovimiento = null, decimal dCostoPartida = 0)
+        public static ResultEnt UpdateStockFisico(AutenticacionEnt Autenticacion, Guid GuidDeposito, Guid GuidItemStock, decimal Ajuste, Guid? guidComprobante, Guid? guidComprobanteDetalle, Guid GuidUsuario, string Observaciones = "", int? idConcepto = (int)ItemsStocksAuditConcepto.AJUSTE, DateTime? fechaMovimiento = null, decimal dCostoPartida = 0)
         {
 
             try
@@ -146,7 +146,7 @@ namespace DalraRio.ItemsLogic
             }
         }
 
-        public static ResultEnt UpdateStockFisico(AutenticacionEnt Autenticacion, Guid GuidDeposito, Items_Stocks ItemStock, decimal Ajuste, Guid? guidComprobante, Guid? guidComprobanteDetalle, Guid GuidUsuario, string Observaciones = "", int? idConcepto = 20, DateTime? fechaMovimiento = null)
+        public static ResultEnt UpdateStockFisico(AutenticacionEnt Autenticacion, Guid GuidDeposito, Items_Stocks ItemStock, decimal Ajuste, Guid? guidComprobante, Guid? guidComprobanteDetalle, Guid GuidUsuario, string Observaciones = "", int? idConcepto = (int)ItemsStocksAuditConcepto.AJUSTE, DateTime? fechaMovimiento = null)
         {
 
             try
@@ -175,7 +175,7 @@ namespace DalraRio.ItemsLogic
         }
 
 
-        public static ResultEnt UpdateStockFisico(AutenticacionEnt Autenticacion, Guid? GuidStock, decimal Ajuste, Guid? guidComprobante, Guid? guidComprobanteDetalle, Guid GuidUsuario, string Observaciones = "", int? idConcepto = 20)
+        public static ResultEnt UpdateStockFisico(AutenticacionEnt Autenticacion, Guid? GuidStock, decimal Ajuste, Guid? guidComprobante, Guid? guidComprobanteDetalle, Guid GuidUsuario, string Observaciones = "", int? idConcepto = (int)ItemsStocksAuditConcepto.AJUSTE)
         {
 
             try
@@ -206,7 +206,7 @@ namespace DalraRio.ItemsLogic
             }
         }
 
-        public static ResultEnt UpdateStockFisico(AutenticacionEnt Autenticacion, Items_Stocks ItemStock, decimal Ajuste, Guid? guidComprobante, Guid? guidComprobanteDetalle, Guid GuidUsuario, string Observaciones = "", int? idConcepto = 20)
+        public static ResultEnt UpdateStockFisico(AutenticacionEnt Autenticacion, Items_Stocks ItemStock, decimal Ajuste, Guid? guidComprobante, Guid? guidComprobanteDetalle, Guid GuidUsuario, string Observaciones = "", int? idConcepto = (int)ItemsStocksAuditConcepto.AJUSTE)
         {
 
             try
@@ -548,7 +548,7 @@ namespace DalraRio.ItemsLogic
 
             if (ajusteTotal != 0)
             {
-                result = UpdateStockFisico(Autenticacion, ComprobanteDeudorDetalle.GuidStock, -ajusteTotal, ComprobanteDeudorDetalle.GuidComprobante, ComprobanteDeudorDetalle.Guid, Autenticacion.GuidUsuario, Observaciones, 11);
+                result = UpdateStockFisico(Autenticacion, ComprobanteDeudorDetalle.GuidStock, -ajusteTotal, ComprobanteDeudorDetalle.GuidComprobante, ComprobanteDeudorDetalle.Guid, Autenticacion.GuidUsuario, Observaciones, (int)ItemsStocksAuditConcepto.ANULA_VENTA);
             }
 
             return result;

@@ -150,12 +150,12 @@ namespace DalraRio.Items.Logic
                             if (Revierte == false)//Envío de Remito Interno
                             {
                                 //Depósito Origen
-                                result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, -decCantidad, null, null, Autenticacion.GuidUsuario, strNumero, 5, null, false, false, null));
+                                result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, -decCantidad, null, null, Autenticacion.GuidUsuario, strNumero, (int)ItemsStocksAuditConcepto.TRANSFERENCIA, null, false, false, null));
                             }
                             else
                             {
                                 //Depósito Origen Revierte Envío
-                                result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, decCantidad, null, null, Autenticacion.GuidUsuario, strNumero, 15, null, true, true, Remitos_Internos_Detalle.FechaVtoPartida));
+                                result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, decCantidad, null, null, Autenticacion.GuidUsuario, strNumero, (int)ItemsStocksAuditConcepto.ANULA_TRANSFERENCIA, null, true, true, Remitos_Internos_Detalle.FechaVtoPartida));
                             }
                         }
                     }
@@ -305,13 +305,13 @@ namespace DalraRio.Items.Logic
                             {
                                 //Depósito Origen Recibido
                                 resCosto = ItemsStockManager.UpdateStockFisico(Autenticacion, RemitoInterno.GuidDepositoOrigen, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, -decCantidad,
-                                                                                    null, null, Autenticacion.GuidUsuario, strNumero, 5, null, false, false, null);
+                                                                                    null, null, Autenticacion.GuidUsuario, strNumero, (int)ItemsStocksAuditConcepto.TRANSFERENCIA, null, false, false, null);
                                 result.AddResult(resCosto);
                             }
 
                             //Depósito Destino Recibido
                             ResultEnt res = ItemsStockManager.UpdateStockFisico(Autenticacion, RemitoInterno.GuidDepositoDestino, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, decCantidad,
-                                                                                null, null, Autenticacion.GuidUsuario, strNumero, 5, null, true, true, Remitos_Internos_Detalle.FechaVtoPartida);
+                                                                                null, null, Autenticacion.GuidUsuario, strNumero, (int)ItemsStocksAuditConcepto.TRANSFERENCIA, null, true, true, Remitos_Internos_Detalle.FechaVtoPartida);
                             result.AddResult(res);
                             // Cost and location are only adjusted when the destination update
                             // returned a stock row. The changes are made on that returned object.
@@ -344,12 +344,12 @@ namespace DalraRio.Items.Logic
                                 // The origin is credited back only when reception enabled the
                                 // debit, mirroring the forward branch.
                                 result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, RemitoInterno.GuidDepositoOrigen, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, decCantidad,
-                                                                null, null, Autenticacion.GuidUsuario, strNumero, 5, null, true, true, Remitos_Internos_Detalle.FechaVtoPartida));
+                                                                null, null, Autenticacion.GuidUsuario, strNumero, (int)ItemsStocksAuditConcepto.TRANSFERENCIA, null, true, true, Remitos_Internos_Detalle.FechaVtoPartida));
                             }
 
                             //Depósito Destino Revierte Recepción
                             result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, RemitoInterno.GuidDepositoDestino, Remitos_Internos_Detalle.GuidItem, strNumeroPartida, decCantidad * -1,
-                                                                null, null, Autenticacion.GuidUsuario, strNumero, 15, null, false, false, null));
+                                                                null, null, Autenticacion.GuidUsuario, strNumero, (int)ItemsStocksAuditConcepto.ANULA_TRANSFERENCIA, null, false, false, null));
                         }
 
                     }
@@ -493,13 +493,13 @@ namespace DalraRio.Items.Logic
                             if ((estadoAnterior == RemitosInternosEstados.ENVIADO && !bOperaConRecepcionDeRemitoInterno) || estadoAnterior == RemitosInternosEstados.RECIBIDO)
                             {
                                 result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, guidItem, strNumeroPartida, decCantidad,
-                                                    null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, true, true, Remito_Interno_Detalle.FechaVtoPartida));
+                                                    null, null, Autenticacion.GuidUsuario, strNumero, (int)ItemsStocksAuditConcepto.ANULA_TRANSFERENCIA, Remitos_Internos.FechaBaja, true, true, Remito_Interno_Detalle.FechaVtoPartida));
                             }
                             //Depósito Destino Recibido
                             if (estadoAnterior == RemitosInternosEstados.RECIBIDO)
                             {
                                 result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoDestino, guidItem, strNumeroPartida, decCantidad * -1,
-                                                                   null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, false, false, null));
+                                                                   null, null, Autenticacion.GuidUsuario, strNumero, (int)ItemsStocksAuditConcepto.ANULA_TRANSFERENCIA, Remitos_Internos.FechaBaja, false, false, null));
                             }
                         }
                         else
@@ -508,13 +508,13 @@ namespace DalraRio.Items.Logic
                             if ((estadoAnterior == RemitosInternosEstados.ENVIADO && !bOperaConRecepcionDeRemitoInterno) || estadoAnterior == RemitosInternosEstados.RECIBIDO)
                             {
                                 result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoOrigen, guidItem, strNumeroPartida, decCantidad * -1,
-                                                            null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, false, false, null));
+                                                            null, null, Autenticacion.GuidUsuario, strNumero, (int)ItemsStocksAuditConcepto.ANULA_TRANSFERENCIA, Remitos_Internos.FechaBaja, false, false, null));
                             }
                             //Depósito Destino Recibido Revierte Anulación
                             if (estadoAnterior == RemitosInternosEstados.RECIBIDO)
                             {
                                 result.AddResult(ItemsStockManager.UpdateStockFisico(Autenticacion, Remitos_Internos.GuidDepositoDestino, guidItem, strNumeroPartida, decCantidad,
-                                                              null, null, Autenticacion.GuidUsuario, strNumero, 15, Remitos_Internos.FechaBaja, true, true, Remito_Interno_Detalle.FechaVtoPartida));
+                                                              null, null, Autenticacion.GuidUsuario, strNumero, (int)ItemsStocksAuditConcepto.ANULA_TRANSFERENCIA, Remitos_Internos.FechaBaja, true, true, Remito_Interno_Detalle.FechaVtoPartida));
                             }
                         }
                     }
