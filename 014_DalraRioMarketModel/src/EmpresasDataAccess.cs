@@ -118,21 +118,20 @@ namespace DalraRio.Market.Model
 		/// </summary>
 		public static List<Empresas> ListAll(MarketEntities db, Guid GuidUsuario)
 		{
-			var surs = db.Sucursales_Usuarios.Where(su => su.Activo == true && su.GuidUsuario.Equals(GuidUsuario));
-			var ss = db.Sucursales;
+			var sucursalesUsuario = db.Sucursales_Usuarios.Where(su => su.Activo == true && su.GuidUsuario.Equals(GuidUsuario));
 
-			var lluser = from su in surs
-						 join s in ss on su.GuidSucursal equals s.Guid
+			var sucursalesActivas = from su in sucursalesUsuario
+						 join s in db.Sucursales on su.GuidSucursal equals s.Guid
 						 where s.Activo == true
 						 select s;
 
-			var lllempre = from s in lluser
+			var empresas = from s in sucursalesActivas
 						   join e in db.Empresas on s.GuidEmpresa equals e.Guid
 						   select e;
 
 			// Several branches of one company would repeat it in the join; Distinct returns it
 			// once.
-			return lllempre.Distinct().ToList();
+			return empresas.Distinct().ToList();
 		}
 
 		public static System.Guid Create(Empresas Empresa, System.Guid GuidUsuario)
