@@ -3,8 +3,6 @@ namespace DalraRio.Market.Model
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
-	using system_linq_extend;
-	using system_data_linqclient_extend;
 	using System.Data;
 	using System.Data.Entity;
 	using DalraRio.Logging;

@@ -6,5 +6,3 @@ namespace DalraRio.Security.Cryptography { }
 namespace DalraRio.Security.Security.DataAccess { }
 namespace DalraRio.Market.Data { }
 namespace DalraRio.Market.Entities.Util { }
-namespace system_linq_extend { }
-namespace system_data_linqclient_extend { }
