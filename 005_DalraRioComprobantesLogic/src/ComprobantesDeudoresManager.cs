@@ -92,10 +92,10 @@ namespace DalraRio.Comprobantes.Logic
                         // The net is rounded to two decimals and the tax is taken as the
                         // remainder, so net plus tax always equals the total exactly. For example,
                         // a total of 121 at 21% gives a net of 100.00 and a tax of 21.00.
-                        decimal importeneto = decimal.Round(((decimal)importetotal / (1 + (decimal)ivaTipo.Porcentaje / 100)), 2);
+                        decimal importeneto = decimal.Round((importetotal / (1 + (decimal)ivaTipo.Porcentaje / 100)), 2);
                         // This value can be zero when the rate is 0%, and it is always zero when
                         // the rate group has no detail lines, because its total is then 0.
-                        decimal difiva = (decimal)importetotal - (decimal)importeneto;
+                        decimal difiva = importetotal - importeneto;
 
                         AcumuladoIva acumualdoIva = new AcumuladoIva { IdTipoIva = ivaTipo.Id, ImporteTotal = importetotal, ImporteIVA = difiva, ImporteNeto = importeneto, PorcentajeIVA = (decimal)ivaTipo.Porcentaje };
                         diferenciaIvaTipoList.Add(acumualdoIva);

@@ -69,8 +69,7 @@ namespace DalraRio.Logging
         /// <returns></returns>
         public static bool Write(string message)
         {
-            string newMsg = message;
-            return Write(GetLogFileName(), newMsg);
+            return Write(GetLogFileName(), message);
         }
 
         /// <summary>

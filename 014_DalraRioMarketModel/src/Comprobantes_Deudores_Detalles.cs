@@ -136,7 +136,7 @@ namespace DalraRio.Market.Model
                 if (PorcAjuste.HasValue && PorcAjuste != 0)
                 {
                     decimal imp = Precio.GetValueOrDefault();
-                    result = imp * (decimal)PorcAjuste.Value / 100;
+                    result = imp * PorcAjuste.Value / 100;
                 }
                 return result;
             }

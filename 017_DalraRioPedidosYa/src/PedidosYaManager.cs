@@ -57,12 +57,10 @@ namespace DalraRio.PedidosYa
                 {
                     this._JsToken = response.Content;
 
-                    string myProperty = this._JsToken;
-
                     // The raw response body is saved as the token file, and ReadTokenFromJsonFile
                     // later parses access_token out of it, so every other call depends on a
                     // successful Login having written this file first.
-                    File.WriteAllText(@"C:\DalraRio\PedidosYaToken.json", myProperty);
+                    File.WriteAllText(@"C:\DalraRio\PedidosYaToken.json", this._JsToken);
 
                     return true;
                 }
