@@ -44,16 +44,16 @@ namespace DalraRio.Autentication
         {
             // Declaración de variables
             bool retorno = false;
-            IQueryable<Seguridad_Usuarios> ssU;
+            IQueryable<Seguridad_Usuarios> usuarios;
 
             // Acción de la función
             using (MarketEntities db = new MarketEntities())
             {
                 // Timeout in seconds, so 1800 allows up to 30 minutes.
                 db.Database.CommandTimeout = 1800;
-                ssU = db.Seguridad_Usuarios.Where(u => u.Activo && u.UserName == UserName);
+                usuarios = db.Seguridad_Usuarios.Where(u => u.Activo && u.UserName == UserName);
                 // The query runs here, inside the using block, before the context is disposed.
-                retorno = ssU.ToList().Count > 0;
+                retorno = usuarios.ToList().Count > 0;
             }
 
             return retorno;

@@ -163,11 +163,11 @@ namespace DalraRio.Market.Model
         {
             // Every product that is itself a combo is excluded, along with those already in this
             // combo, so a combo is never offered as a part of another.
-            List<Guid> componentes = db.Items_Combos_Detalles.Select(d => d.GuidItemCombo).ToList();
+            List<Guid> combos = db.Items_Combos_Detalles.Select(d => d.GuidItemCombo).ToList();
             List<Guid> selected = db.Items_Combos_Detalles.Where(d => d.GuidItemCombo == GuidItem).Select(d => d.GuidItemDetalle).ToList();
             // Contains on this list becomes an IN clause in SQL, whose length grows with the
             // number of combo rows.
-            List<Guid> guidNotList = componentes.Concat(selected).ToList();
+            List<Guid> guidNotList = combos.Concat(selected).ToList();
 
             // Poner en el mismo orden de los paneles de productos
             return db.Items.Where(i => !i.MateriaPrima.HasValue && !guidNotList.Contains(i.Guid))

@@ -43,27 +43,27 @@ namespace DalraRio.Market.Model.DataAccess
         /// </summary>
         public static VistasFormEnt Convert(Vistas_Forms item)
         {
-            VistasFormEnt vista_form_old = new VistasFormEnt();
-            vista_form_old.Guid = item.Guid;
-            vista_form_old.Codigo = item.Codigo;
-            vista_form_old.GuidVista = item.GuidVista;
-            vista_form_old.GuidEmpresa = item.GuidEmpresa;
-            vista_form_old.Descripcion = item.Descripcion;
-            vista_form_old.Ancho = item.Ancho;
-            vista_form_old.Alto = item.Alto;
-            vista_form_old.GuidMenuItem = item.GuidMenuItem;
-            vista_form_old.FechaAlta = item.FechaAlta;
-            vista_form_old.GuidUsuarioAlta = item.GuidUsuarioAlta;
-            vista_form_old.FechaBaja = item.FechaBaja;
-            vista_form_old.GuidUsuarioBaja = item.GuidUsuarioBaja;
-            vista_form_old.FechaModif = item.FechaModif;
-            vista_form_old.GuidUsuarioModif = item.GuidUsuarioModif;
-            vista_form_old.FechaEnvio = item.FechaEnvio;
-            vista_form_old.Activo = item.Activo;
-            vista_form_old.Secuencia = item.Secuencia;
-            vista_form_old.MuestraSolapaVarios = item.MuestraSolapaVarios;
+            VistasFormEnt vistaForm = new VistasFormEnt();
+            vistaForm.Guid = item.Guid;
+            vistaForm.Codigo = item.Codigo;
+            vistaForm.GuidVista = item.GuidVista;
+            vistaForm.GuidEmpresa = item.GuidEmpresa;
+            vistaForm.Descripcion = item.Descripcion;
+            vistaForm.Ancho = item.Ancho;
+            vistaForm.Alto = item.Alto;
+            vistaForm.GuidMenuItem = item.GuidMenuItem;
+            vistaForm.FechaAlta = item.FechaAlta;
+            vistaForm.GuidUsuarioAlta = item.GuidUsuarioAlta;
+            vistaForm.FechaBaja = item.FechaBaja;
+            vistaForm.GuidUsuarioBaja = item.GuidUsuarioBaja;
+            vistaForm.FechaModif = item.FechaModif;
+            vistaForm.GuidUsuarioModif = item.GuidUsuarioModif;
+            vistaForm.FechaEnvio = item.FechaEnvio;
+            vistaForm.Activo = item.Activo;
+            vistaForm.Secuencia = item.Secuencia;
+            vistaForm.MuestraSolapaVarios = item.MuestraSolapaVarios;
 
-            return vista_form_old;
+            return vistaForm;
         }
     }
 }

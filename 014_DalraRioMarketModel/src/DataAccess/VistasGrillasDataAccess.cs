@@ -79,36 +79,36 @@ namespace DalraRio.Market.Model.DataAccess
         /// </summary>
         public static Vistas_Grillas Copy(Vistas_Grillas item)
         {
-            Vistas_Grillas vista_Grilla_old = new Vistas_Grillas();
-            vista_Grilla_old.Codigo = item.Codigo;
-            vista_Grilla_old.GuidVista = item.GuidVista;
-            vista_Grilla_old.GuidEmpresa = item.GuidEmpresa;
-            vista_Grilla_old.Descripcion = item.Descripcion;
-            vista_Grilla_old.Ancho = item.Ancho;
-            vista_Grilla_old.Alto = item.Alto;
-            vista_Grilla_old.GuidMenuItem = item.GuidMenuItem;
-            vista_Grilla_old.GuidForm = item.GuidForm;
-            vista_Grilla_old.AutoEjecutar = item.AutoEjecutar;
-            vista_Grilla_old.FechaAlta = item.FechaAlta;
-            vista_Grilla_old.GuidUsuarioAlta = item.GuidUsuarioAlta;
-            vista_Grilla_old.FechaBaja = item.FechaBaja;
-            vista_Grilla_old.GuidUsuarioBaja = item.GuidUsuarioBaja;
-            vista_Grilla_old.FechaModif = item.FechaModif;
-            vista_Grilla_old.GuidUsuarioModif = item.GuidUsuarioModif;
-            vista_Grilla_old.FechaEnvio = item.FechaEnvio;
-            vista_Grilla_old.Activo = item.Activo;
-            vista_Grilla_old.Secuencia = item.Secuencia;
-            vista_Grilla_old.FieldFilter = item.FieldFilter;
-            vista_Grilla_old.MuestraGoogleMaps = item.MuestraGoogleMaps;
+            Vistas_Grillas vistaGrilla = new Vistas_Grillas();
+            vistaGrilla.Codigo = item.Codigo;
+            vistaGrilla.GuidVista = item.GuidVista;
+            vistaGrilla.GuidEmpresa = item.GuidEmpresa;
+            vistaGrilla.Descripcion = item.Descripcion;
+            vistaGrilla.Ancho = item.Ancho;
+            vistaGrilla.Alto = item.Alto;
+            vistaGrilla.GuidMenuItem = item.GuidMenuItem;
+            vistaGrilla.GuidForm = item.GuidForm;
+            vistaGrilla.AutoEjecutar = item.AutoEjecutar;
+            vistaGrilla.FechaAlta = item.FechaAlta;
+            vistaGrilla.GuidUsuarioAlta = item.GuidUsuarioAlta;
+            vistaGrilla.FechaBaja = item.FechaBaja;
+            vistaGrilla.GuidUsuarioBaja = item.GuidUsuarioBaja;
+            vistaGrilla.FechaModif = item.FechaModif;
+            vistaGrilla.GuidUsuarioModif = item.GuidUsuarioModif;
+            vistaGrilla.FechaEnvio = item.FechaEnvio;
+            vistaGrilla.Activo = item.Activo;
+            vistaGrilla.Secuencia = item.Secuencia;
+            vistaGrilla.FieldFilter = item.FieldFilter;
+            vistaGrilla.MuestraGoogleMaps = item.MuestraGoogleMaps;
 
             // Vistas may not be loaded; the view code and name then stay unset.
             if (item.Vistas != null)
             {
-                vista_Grilla_old.CodVista = item.Vistas.Codigo;
-                vista_Grilla_old.NombreVista = item.Vistas.Nombre;
+                vistaGrilla.CodVista = item.Vistas.Codigo;
+                vistaGrilla.NombreVista = item.Vistas.Nombre;
             }
 
-            return vista_Grilla_old;
+            return vistaGrilla;
         }
 
         /// <summary>
@@ -116,37 +116,37 @@ namespace DalraRio.Market.Model.DataAccess
         /// </summary>
         public static VistasGrillaEnt Convert(Vistas_Grillas item)
         {
-            VistasGrillaEnt vista_Grilla_old = new VistasGrillaEnt();
-            vista_Grilla_old.Guid = item.Guid;
-            vista_Grilla_old.Codigo = item.Codigo;
-            vista_Grilla_old.GuidVista = item.GuidVista;
-            vista_Grilla_old.GuidEmpresa = item.GuidEmpresa;
-            vista_Grilla_old.Descripcion = item.Descripcion;
-            vista_Grilla_old.Ancho = item.Ancho;
-            vista_Grilla_old.Alto = item.Alto;
-            vista_Grilla_old.GuidMenuItem = item.GuidMenuItem;
-            vista_Grilla_old.GuidForm = item.GuidForm;
-            vista_Grilla_old.AutoEjecutar = item.AutoEjecutar;
-            vista_Grilla_old.FechaAlta = item.FechaAlta;
-            vista_Grilla_old.GuidUsuarioAlta = item.GuidUsuarioAlta;
-            vista_Grilla_old.FechaBaja = item.FechaBaja;
-            vista_Grilla_old.GuidUsuarioBaja = item.GuidUsuarioBaja;
-            vista_Grilla_old.FechaModif = item.FechaModif;
-            vista_Grilla_old.GuidUsuarioModif = item.GuidUsuarioModif;
-            vista_Grilla_old.FechaEnvio = item.FechaEnvio;
-            vista_Grilla_old.Activo = item.Activo;
-            vista_Grilla_old.Secuencia = item.Secuencia;
-            vista_Grilla_old.FieldFilter = item.FieldFilter;
-            vista_Grilla_old.MuestraGoogleMaps = item.MuestraGoogleMaps;
+            VistasGrillaEnt vistaGrilla = new VistasGrillaEnt();
+            vistaGrilla.Guid = item.Guid;
+            vistaGrilla.Codigo = item.Codigo;
+            vistaGrilla.GuidVista = item.GuidVista;
+            vistaGrilla.GuidEmpresa = item.GuidEmpresa;
+            vistaGrilla.Descripcion = item.Descripcion;
+            vistaGrilla.Ancho = item.Ancho;
+            vistaGrilla.Alto = item.Alto;
+            vistaGrilla.GuidMenuItem = item.GuidMenuItem;
+            vistaGrilla.GuidForm = item.GuidForm;
+            vistaGrilla.AutoEjecutar = item.AutoEjecutar;
+            vistaGrilla.FechaAlta = item.FechaAlta;
+            vistaGrilla.GuidUsuarioAlta = item.GuidUsuarioAlta;
+            vistaGrilla.FechaBaja = item.FechaBaja;
+            vistaGrilla.GuidUsuarioBaja = item.GuidUsuarioBaja;
+            vistaGrilla.FechaModif = item.FechaModif;
+            vistaGrilla.GuidUsuarioModif = item.GuidUsuarioModif;
+            vistaGrilla.FechaEnvio = item.FechaEnvio;
+            vistaGrilla.Activo = item.Activo;
+            vistaGrilla.Secuencia = item.Secuencia;
+            vistaGrilla.FieldFilter = item.FieldFilter;
+            vistaGrilla.MuestraGoogleMaps = item.MuestraGoogleMaps;
 
             // Needs the view to be loaded, or CodVista and NombreVista stay unset.
             if (item.Vistas != null)
             {
-                vista_Grilla_old.CodVista = item.Vistas.Codigo;
-                vista_Grilla_old.NombreVista = item.Vistas.Nombre;
+                vistaGrilla.CodVista = item.Vistas.Codigo;
+                vistaGrilla.NombreVista = item.Vistas.Nombre;
             }
 
-            return vista_Grilla_old;
+            return vistaGrilla;
         }
     }
 }
