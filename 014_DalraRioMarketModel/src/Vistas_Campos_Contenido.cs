@@ -8,7 +8,6 @@ namespace DalraRio.Market.Model
     /// </summary>
     public class Vistas_Campos_Contenido
     {
-        private DalraRio.Market.Entities.TablaCampoTipo _Tipo = new DalraRio.Market.Entities.TablaCampoTipo();
         public string Nombre 
         { 
             get 
@@ -43,8 +42,6 @@ namespace DalraRio.Market.Model
             {
                 if (Vistas_Campos == null) Vistas_Campos = new Vistas_Campos();
                 Vistas_Campos.IdTipo = value; 
-                // Tipo reads IdTipo, so it stays in step with the linked Vistas_Campos.
-                _Tipo = (DalraRio.Market.Entities.TablaCampoTipo)value; 
             }
         }
         public DalraRio.Market.Entities.TablaCampoTipo Tipo 

@@ -10,10 +10,6 @@ namespace DalraRio.Market.Model
     public class Vistas_Campos_Forms
     {
         private string _Solapa;
-        /// <summary>
-        /// Starts at the enum's zero value until IdTipo is assigned.
-        /// </summary>
-        private DalraRio.Market.Entities.TablaCampoTipo _Tipo = new DalraRio.Market.Entities.TablaCampoTipo();
         private Guid? _GuidVistaTabla;
         private bool _Fisico;
         private bool _Multiple;
@@ -38,8 +34,6 @@ namespace DalraRio.Market.Model
             {
                 if (Vistas_Campos == null) Vistas_Campos = new Vistas_Campos();
                 Vistas_Campos.IdTipo = value; 
-                // Tipo reads IdTipo, so it stays in step with the linked Vistas_Campos.
-                _Tipo = (DalraRio.Market.Entities.TablaCampoTipo)value; 
             }
         }
 

@@ -216,7 +216,6 @@ namespace DalraRio.ItemsLogic
                         join b in ent.Items_Codigos_Barras
                         on i.Guid equals b.GuidItem into barrasJoin
                         from lj in barrasJoin.Where(b => b.Activo).DefaultIfEmpty()
-                        where lj == null || lj.Activo
                         select new ProductoEnt
                         {
                             Guid = i.Guid,

@@ -335,10 +335,8 @@ namespace DalraRio.Items.Logic
                         else
                         {
                             //Depósito Origen Revierte Recepción
-                            decCantidad = Remitos_Internos_Detalle.CantidadRecibida ?? Remitos_Internos_Detalle.Cantidad;
-                            // Here the quantity is CantidadRecibida or Cantidad, as in the
-                            // reception, so the revert moves the same quantity the reception
-                            // moved.
+                            // The quantity is the one read above, CantidadRecibida or Cantidad,
+                            // so the revert moves the same quantity the reception moved.
                             if (bOperaConRecepcionDeRemitoInterno)
                             {
                                 // The origin is credited back only when reception enabled the
