@@ -278,6 +278,25 @@ namespace DalraRio.Tests
             Assert.Equal(new[] { ("2024-03", "", 6m, 550m, 330m, 0.4m) }, Estadistica(new Hashtable { ["MesAnio"] = true }, ninguno));
             Assert.Equal(new[] { ("", "Leche", 5m, 500m, 300m, 0.4m), ("", "Pan", 1m, 50m, 30m, 0.4m) }, Estadistica(new Hashtable { ["Producto"] = true }, ninguno));
             Assert.Equal(new[] { ("", "", 3m, 250m, 150m, 0.4m) }, Estadistica(new Hashtable(), new List<Guid> { paz }));
+
+            // Items without sales: only the chosen category's active items, with their stock; a sale after the range counts for nothing.
+            Guid yogur = Guid.NewGuid();
+            using (var db = new MarketEntities())
+            {
+                db.Items.Add(new Market.Model.Items { Guid = yogur, GuidEmpresa = Empresa, GuidCategoria = lacteos, Descripcion = "Yogur", Activo = true });
+                db.Items.Add(new Market.Model.Items { Guid = Guid.NewGuid(), GuidEmpresa = Empresa, GuidCategoria = lacteos, Descripcion = "Manteca", Activo = false });
+                db.Items_Stocks.Add(new Items_Stocks { Guid = Guid.NewGuid(), GuidEmpresa = Empresa, GuidItem = yogur, GuidDeposito = Guid.NewGuid(), NumeroPartida = "unidad", StockActual = 8, Activo = true });
+                var abril = new Comprobantes_Deudores { Guid = Guid.NewGuid(), GuidEmpresa = Empresa, FechaComprob = new DateTime(2024, 4, 2), GuidEntidadCliente = paz, SignoOperacion = 1, Activo = true };
+                db.Comprobantes_Deudores.Add(abril);
+                db.Comprobantes_Deudores_Detalles.Add(new Comprobantes_Deudores_Detalles { Guid = Guid.NewGuid(), GuidComprobante = abril.Guid, GuidItem = leche, Descripcion = "Leche", Cantidad = 1, Precio = 150, Costo = 60, Activo = true });
+                db.SaveChanges();
+            }
+            decimal? Valor(DataRow r, string campo) => r.IsNull(campo) ? (decimal?)null : Convert.ToDecimal(r[campo]);
+            IEnumerable<(string, decimal?, decimal?)> ConStock(bool sinVentas) =>
+                EstadisticasVentasManager.ListVentasDataSource(auth, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31, 23, 59, 59), new Hashtable { ["Producto"] = true }, ninguno, ninguno, ninguno, new List<Guid> { lacteos }, ninguno, ninguno, true, sinVentas)
+                    .Rows.Cast<DataRow>().Select(r => (r["Producto"].ToString(), Valor(r, "MaxPrecio"), Valor(r, "StockActual"))).OrderBy(r => r.Item1);
+            Assert.Equal(new[] { ("Leche", (decimal?)100m, (decimal?)null), ("Yogur", null, 8m) }, ConStock(true));
+            Assert.Equal(new[] { ("Leche", (decimal?)100m, (decimal?)null) }, ConStock(false));
         }
     }
 }
