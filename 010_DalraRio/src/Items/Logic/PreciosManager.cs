@@ -19,9 +19,10 @@ namespace DalraRio.Items.Logic
             {
                 db.Database.CommandTimeout = 1800;
                 result = SavePreciosRelated(db, precioListaRelatedList, detalle.GuidPreciosLista, detalle.GuidItem, detalle.PrecioVta, GuidUsuario);
-                // Changes are committed here only after every related list was processed; callers
-                // passing their own db must save themselves.
-                db.SaveChanges();
+                // Changes are committed here only after every related list was processed, and not
+                // when one failed; callers passing their own db must save themselves.
+                if (result.Result)
+                    db.SaveChanges();
             }
 
             return result;
