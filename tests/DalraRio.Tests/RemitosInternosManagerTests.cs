@@ -36,6 +36,7 @@ namespace DalraRio.Tests
             Assert.Equal((6m, 3m), (Stock(m, m.D1), Stock(m, m.D2)));
             Assert.True(RemitosInternosManager.RecibirRemito(m.Autenticacion, r).Result);
             Assert.Equal((6m, 7m), (Stock(m, m.D1), Stock(m, m.D2)));
+            Assert.Equal("TRANSFERIDA", ItemsStocksDataAccess.Find(m.D2, m.A, "unidad").Ubicacion);
             Assert.True(RemitosInternosManager.AnularRemito(m.Autenticacion, r).Result);
             Assert.Equal((10m, 3m), (Stock(m, m.D1), Stock(m, m.D2)));
 

@@ -314,7 +314,8 @@ namespace DalraRio.Items.Logic
                                                                                 null, null, Autenticacion.GuidUsuario, strNumero, (int)ItemsStocksAuditConcepto.TRANSFERENCIA, null, true, true, Remitos_Internos_Detalle.FechaVtoPartida);
                             result.AddResult(res);
                             // Cost and location are only adjusted when the destination update
-                            // returned a stock row. The changes are made on that returned object.
+                            // returned a stock row. The changes are made on that returned object,
+                            // then saved.
                             if (res.ValidObjectReturn)
                             {
                                 var Items_StocksDestino = res.getData<Items_Stocks>();
@@ -330,6 +331,7 @@ namespace DalraRio.Items.Logic
                                 {
                                     Items_StocksDestino.Ubicacion = "TRANSFERIDA"; //en el depósito de destino, se transferiuna parte, para poder identificar que la partida, quizá requiere revisión de ubicación
                                 }
+                                result.AddResult(ItemsStockManager.UpdateStockFisico(Items_StocksDestino, Autenticacion.GuidUsuario));
                             }
                         }
                         else
