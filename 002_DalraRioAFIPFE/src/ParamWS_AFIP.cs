@@ -104,17 +104,15 @@ namespace DalraRio.AFIP.FE
                 CUIT_Homologacion = Parametros.SqlDataAccess.SqlDataAccess.GetParametroTexto(Param_CUIT_homologacion);
                 UniqueId_Value = Parametros.SqlDataAccess.SqlDataAccess.GetParametroTexto(Param_UniqueId);
 
-                // Reads the URL only when the key is empty or equals this exact literal; any other
-                // key name leaves URLHomologacion_Value unchanged. With a null key neither
-                // comparison holds, so nothing is read.
-                if (Param_URLHomologacion == "" || Param_URLHomologacion == "URLPadronConstanciaServiceSoapHomologa")
+                // Reads the URL only when a key is named; a null or empty key leaves
+                // URLHomologacion_Value unchanged.
+                if (!String.IsNullOrEmpty(Param_URLHomologacion))
                 {
                     URLHomologacion_Value = Parametros.SqlDataAccess.SqlDataAccess.GetParametroTexto(Param_URLHomologacion);
                 }
 
-                // Same rule as the testing address: only an empty key or this exact literal leads
-                // to a read.
-                if (Param_URLProduccion == "" || Param_URLProduccion == "URLPadronConstanciaServiceSoapProduccion")
+                // Same rule as the testing address.
+                if (!String.IsNullOrEmpty(Param_URLProduccion))
                 {
                     URLProduccion_Value = Parametros.SqlDataAccess.SqlDataAccess.GetParametroTexto(Param_URLProduccion);
                 }
@@ -151,13 +149,12 @@ namespace DalraRio.AFIP.FE
             if (!ParamERP) return true;
             try
             {
-                // Reads only when the key is exactly empty, unlike LoadParamLogin, which also
-                // accepts the named literal. A null or non-empty key leaves the value unchanged.
-                if (Param_URLHomologacion == "")
+                // Same rule as LoadParamLogin: a null or empty key leaves the value unchanged.
+                if (!String.IsNullOrEmpty(Param_URLHomologacion))
                 {
                     URLHomologacion_Value = Parametros.SqlDataAccess.SqlDataAccess.GetParametroTexto(Param_URLHomologacion);
                 }
-                if (Param_URLProduccion == "")
+                if (!String.IsNullOrEmpty(Param_URLProduccion))
                 {
                     URLProduccion_Value = Parametros.SqlDataAccess.SqlDataAccess.GetParametroTexto(Param_URLProduccion);
                 }

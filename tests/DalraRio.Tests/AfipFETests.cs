@@ -113,6 +113,18 @@ namespace DalraRio.Tests
         }
 
         [Fact]
+        public void LoadParams_ReadTheServiceAddressesUnderTheirKeys()
+        {
+            var ws = new ParamWS_AFIP { Param_URLHomologacion = "URLFactElectLoginCMSHomologacion", Param_URLProduccion = "URLFactElectServiceSoapProduccion" };
+            Assert.True(ws.LoadParamsWS());
+            Assert.Equal((arca.Server.UrlLoginCms, arca.Server.UrlServiceSoap), (ws.URLHomologacion_Value, ws.URLProduccion_Value));
+
+            ws.URLHomologacion_Value = ws.URLProduccion_Value = null;
+            ws.LoadParamLogin();
+            Assert.Equal((arca.Server.UrlLoginCms, arca.Server.UrlServiceSoap), (ws.URLHomologacion_Value, ws.URLProduccion_Value));
+        }
+
+        [Fact]
         public void ChkPfx_ReadsTheCertificatesSubjectAndDates()
         {
             var pfx = new ChkPfx();
