@@ -99,13 +99,14 @@ namespace DalraRio.AFIP.CodigoQR
                 {
                     Js.NroCmp = lconv;
                 }
-                if (Int64.TryParse(CUIT, out lconv))
+                if (Int64.TryParse(ConvertionHelper.QuitaCaracteres(CUIT ?? "", ConvertionHelper.FormaAplicar.Puntuacion), out lconv))
                 {
                     Js.NroDocRec = lconv;
                 }
-                // Point of sale is taken from the third character up to the last dash, so the
-                // first two characters are always skipped whatever they hold.
-                temp = NroComprobante.Substring(2, NroComprobante.LastIndexOf("-") - 2);
+                // Point of sale is the part before the last dash, after the letter's dash if there
+                // is one, so "A-0001-00000001" and "0001-00000001" both give 1.
+                temp = NroComprobante.Substring(0, NroComprobante.LastIndexOf("-"));
+                temp = temp.Substring(temp.LastIndexOf("-") + 1);
                 if (Int32.TryParse(temp, out iconv))
                 {
                     Js.PtoVta = iconv;

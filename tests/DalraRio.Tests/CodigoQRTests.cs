@@ -42,6 +42,13 @@ namespace DalraRio.Tests
             url = qr.GetQRCode();
             js = JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(url.Substring(url.IndexOf("?p=") + 3))));
             Assert.Equal("DOL", (string)js["moneda"]);
+
+            // A receiver CUIT written with dashes, and a voucher number with no letter before the point of sale.
+            qr.CUIT = "27-23456789-3";
+            qr.NroComprobante = "1234-00000345";
+            url = qr.GetQRCode();
+            js = JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(url.Substring(url.IndexOf("?p=") + 3))));
+            Assert.Equal((27234567893L, 1234L), ((long)js["nroDocRec"], (long)js["ptoVta"]));
         }
 
         [Fact]
