@@ -280,12 +280,12 @@ namespace DalraRio.Security
             return DataAccessHelper.ExecuteCommand(String.Format(sql, GuidUsuario));
         }
 
-        public static int RemoveGroupActionRelation(int IdGroup)
+        public static int RemoveGroupActionRelation(Guid GuidRol)
         {
             string sql = @"DELETE Seguridad_Roles_Acciones 
-                           WHERE GuidRol = {0};";
+                           WHERE GuidRol = '{0}';";
 
-            return DataAccessHelper.ExecuteCommand(String.Format(sql, IdGroup));
+            return DataAccessHelper.ExecuteCommand(String.Format(sql, GuidRol));
         }
 
     }

@@ -10,23 +10,23 @@ namespace DalraRio.Security
 {
     public static class SecurityHelper
     {
-        public static int ValidateUser(string UserName, string Password)
+        public static Guid ValidateUser(string UserName, string Password)
         {
             string strCommand = @"SELECT Guid
                            FROM Seguridad_Usuarios 
                            WHERE UserName = '{0}' 
                            AND Password = '{1}'
-                           AND IsActive = 1";
+                           AND Activo = 1";
 
             DataSet dsResult = DataAccessHelper.ExecuteCommandDataSet(string.Format(strCommand, EscapeSqlLiteral(UserName), EscapeSqlLiteral(Password)));
 
             try
             {
-                return Int32.Parse(dsResult.Tables[0].Rows[0][0].ToString());
+                return Guid.Parse(dsResult.Tables[0].Rows[0][0].ToString());
             }
             catch
             {
-                return -1;
+                return Guid.Empty;
             }
         }
 
@@ -36,7 +36,7 @@ namespace DalraRio.Security
                            FROM Seguridad_Usuarios 
                            WHERE Guid = '{0}' 
                            AND Password = '{1}'
-                           AND IsActive = 1";
+                           AND Activo = 1";
 
             DataSet dsResult = DataAccessHelper.ExecuteCommandDataSet(string.Format(strCommand, UserID, EscapeSqlLiteral(Password)));
 

@@ -29,6 +29,8 @@ namespace DalraRio.Tests
             nombre = null;
             Assert.Equal(ana, SecurityBusiness.ValidateUser("ana", "clave", ref nombre));
             Assert.Equal("Ana Díaz", nombre);
+            Assert.Equal(ana, SecurityHelper.ValidateUser("ana", "clave"));
+            Assert.True(SecurityHelper.ValidateUser(ana, "clave"));
             UserResult user = SecurityBusiness.ValidateUser("ana", "clave");
             Assert.Equal((ana, "Ana Díaz", "ana@mail.com", "secreto"), (user.Guid, user.Nombre, user.EmailAddress, user.EmailPassword));
 
@@ -36,6 +38,7 @@ namespace DalraRio.Tests
             Assert.Equal(Guid.Empty, SecurityBusiness.ValidateUser("ana", "otra", ref nombre));
             Assert.Equal(Guid.Empty, SecurityBusiness.ValidateUser("ana", "' OR '1'='1", ref nombre, ref guidCaja));
             Assert.Equal(Guid.Empty, SecurityBusiness.ValidateUser("baja", "clave").Guid);
+            Assert.Equal(Guid.Empty, SecurityHelper.ValidateUser("baja", "clave"));
             Assert.Equal(Guid.Empty, SecurityBusiness.ValidateToken("baja", "clave"));
             Assert.Equal(Guid.Empty, SecurityBusiness.ValidateToken("baja", "otra"));
 
@@ -68,6 +71,7 @@ namespace DalraRio.Tests
                 Assert.InRange(usuarioRol.FechaModif, DateTime.Now.AddMinutes(-5), DateTime.Now);
             }
             Assert.Equal(1, SecurityBusiness.RemoveUserGroupRelByGroup(cajeros));
+            Assert.Equal(1, SecurityBusiness.RemoveGroupActionRelation(cajeros));
             Assert.Equal(string.Empty, SecurityBusiness.GetDefaultHomePage(beto));
         }
     }
