@@ -76,11 +76,11 @@ namespace DalraRio.Market.Model
 
         public static List<Items_Depositos> ListAll(MarketEntities db, Guid GuidEmpresa)
         {
-            // Filters on the branch's Activo flag, not the warehouse's, so soft-deleted warehouses
-            // of active branches are still listed.
+            // Only active warehouses of active branches are listed.
             return db.Sucursales
                 .Where(s => s.Activo && s.GuidEmpresa == GuidEmpresa)
                 .Join(db.Items_Depositos, s => s.Guid, d => d.GuidSucursal, (s, d) => d)
+                .Where(d => d.Activo)
                 .ToList();
         }
 

@@ -97,9 +97,9 @@ namespace DalraRio.Market.Model
 
         public static decimal GetPrecio(MarketEntities db, Guid GuidStock)
         {
-            // Matches on GuidStock across all lists, active or not, and returns the first row
-            // found; with several matches, which one is returned is not defined.
-            Precios_Listas_Detalle d =  db.Precios_Listas_Detalle.Where(p => p.GuidStock == GuidStock).FirstOrDefault();
+            // Matches active lines on GuidStock across all lists and returns the first row found;
+            // with several matches, which one is returned is not defined.
+            Precios_Listas_Detalle d =  db.Precios_Listas_Detalle.Where(p => p.Activo && p.GuidStock == GuidStock).FirstOrDefault();
             // A missing line yields 0, which callers cannot tell apart from a real zero price.
             return d != null ? d.PrecioVta : 0;
         }
@@ -117,9 +117,8 @@ namespace DalraRio.Market.Model
 
         public static decimal GetPrecio(MarketEntities db, Guid GuidPreciosLista, Guid GuidItem)
         {
-            // Unlike Find by list and item, Activo is not checked here, so a deactivated line's
-            // price can be returned.
-            Precios_Listas_Detalle d = db.Precios_Listas_Detalle.Where(p => p.GuidPreciosLista == GuidPreciosLista && p.GuidItem == GuidItem).FirstOrDefault();
+            // Only active lines are matched, as in Find by list and item.
+            Precios_Listas_Detalle d = db.Precios_Listas_Detalle.Where(p => p.Activo && p.GuidPreciosLista == GuidPreciosLista && p.GuidItem == GuidItem).FirstOrDefault();
             return d != null ? d.PrecioVta : 0;
         }
 

@@ -60,6 +60,17 @@ namespace DalraRio.Tests
                 Assert.Equal(Guid.Empty, ItemsCodigosBarrasDataAccess.GetGuidItem(db, "7790001"));
                 Assert.False(ItemsDataAccess.Find(db, coca.Guid).Activo);
             }
+
+            // A deleted depot of an active branch leaves the company's depot list.
+            Guid sucursal = Guid.NewGuid(), viejo = Guid.NewGuid();
+            using (var db = new MarketEntities())
+            {
+                db.Sucursales.Add(new Sucursales { Guid = sucursal, GuidEmpresa = empresa, Nombre = "Centro", Activo = true });
+                foreach (Guid guid in new[] { deposito, viejo }) db.Items_Depositos.Add(new Items_Depositos { Guid = guid, GuidSucursal = sucursal, Nombre = "Depósito", Activo = true });
+                db.SaveChanges();
+            }
+            ItemsDepositosDataAccess.Delete(viejo, Usuario);
+            Assert.Equal(new[] { deposito }, ItemsDepositosDataAccess.ListAll(empresa).Select(d => d.Guid));
         }
 
         [Fact]
@@ -100,8 +111,12 @@ namespace DalraRio.Tests
             using (var db = new MarketEntities())
             {
                 Assert.Equal(120m, PreciosListasDetalleDataAccess.GetPrecio(db, lista1, item));
+                Assert.Equal(0m, PreciosListasDetalleDataAccess.GetPrecio(db, lista2, item));
                 Assert.Equal(new[] { detalle.Guid }, PreciosListasDetalleDataAccess.ListAllByItem(db, item).Select(d => d.Guid));
             }
+            // With both lines of the stock dropped, it has no price.
+            PreciosListasDetalleDataAccess.Delete(detalle.Guid, Usuario);
+            Assert.Equal(0m, PreciosListasDetalleDataAccess.GetPrecio(stock));
         }
     }
 }
